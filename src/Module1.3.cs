@@ -1,0 +1,1845 @@
+using System.Runtime.InteropServices;
+internal unsafe partial class Module1
+{
+[System.Runtime.CompilerServices.SpecialName]
+internal static unsafe global::std.ho* duk(global::std.ho* self, global::std.ho* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ht* dus(global::std.ht* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+[System.Runtime.CompilerServices.SpecialName]
+internal static unsafe global::std.ht* dus(global::std.ht* self, global::std.ht* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.hx* dvd(global::std.hx* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+[System.Runtime.CompilerServices.SpecialName]
+internal static unsafe global::std.hx* dvd(global::std.hx* self, global::std.hx* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Builds a DeviceInfo iterator positioned at _Ptr and registered with the owning vector _Pvector.
+/// </summary>
+internal static unsafe global::std.be* dve(global::std.be* self, DeviceInfo* _Ptr, global::std._Container_base_aux* _Pvector)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dxa((global::std.bf*)(self), _Ptr, _Pvector);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe DeviceInfo* dvf(global::std.be* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = dxb((global::std.bf*)(self));
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe sbyte* dvi(global::std.br* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = dvk((global::std.dd*)(self));
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.br* dvj(global::std.br* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dvm((global::std.dd*)(self), _Off);
+	global::std.br* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Frees the whole block in one delete. count is ignored, so the pointer must be the exact address
+/// returned by the matching allocate call.
+/// </summary>
+internal static unsafe void dvt(global::std.iq* self, global::std._Aux_cont* _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dvw(global::std.ir* self, global::Json.Value** _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dvx(global::std.iw* self, global::Json.Value*** _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dvy(global::std.iw* self, global::Json.Value*** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dze(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dwb(global::std.ix* self, global::Json.Reader.ErrorInfo* _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dwc(global::std.jb* self, global::Json.Reader.ErrorInfo** _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dwd(global::std.jb* self, global::Json.Reader.ErrorInfo** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dzf(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dwj(global::std.ho* self, global::std.ej* _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Allocates raw storage for _Count std.ej elements. The elements are not constructed; each slot
+/// must be constructed before use.
+/// </summary>
+internal static unsafe global::std.ej* dwk(global::std.ho* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.ej* result;
+	result = dzi(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dwq(global::std.ht* self, global::std.jc* _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.jc* dwr(global::std.ht* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.jc* result;
+	result = dzl(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dww(global::std.hx* self, DeviceInfo* _Ptr, ulong count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	delete((void*)_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Raw storage for _Count DeviceInfo elements. Callers should keep _Count within the limit returned
+/// by dxt.
+/// </summary>
+internal static unsafe DeviceInfo* dwx(global::std.hx* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = dzq(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Inequality is defined as the negation of the equality test in dxw, so the two comparisons cannot
+/// disagree.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool dxd(global::std.dd* self, global::std.dd* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (!dxw(self, _Right))
+	{
+		flag = 1;
+	}
+	else
+	{
+		flag = 0;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ij* dxi(global::std.ij* self, global::std.ej* _Ptr, global::std._Container_base_aux* _Pvector)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dxx((global::std.db*)(self), _Ptr, _Pvector);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+/// <summary>
+/// Negation of the equality test dxy.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool dxj(global::std.db* self, global::std.db* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (!dxy(self, _Right))
+	{
+		flag = 1;
+	}
+	else
+	{
+		flag = 0;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.il* dxk(global::std.il* self, global::std.jc* _Ptr, global::std._Container_base_aux* _Pvector)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dxz((global::std.dc*)(self), _Ptr, _Pvector);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+/// <summary>
+/// Negation of the equality test dya.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool dxl(global::std.dc* self, global::std.dc* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (!dya(self, _Right))
+	{
+		flag = 1;
+	}
+	else
+	{
+		flag = 0;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.je* dxm(global::std.je* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dxn((global::std.jg*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.jg* dxn(global::std.jg* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	djc((global::std._Iterator_base_aux*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std._Aux_cont* dxo(global::std.iq* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Aux_cont* result;
+	result = dzr(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dxp(global::std.ir* self, global::Json.Value** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dzs(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dxq(global::std.ix* self, global::Json.Reader.ErrorInfo* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dzt(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Largest element count the allocator for std.ho will accept. The positive check always picks the
+/// constant; the fallback of 1 applies only if the constant were 0.
+/// </summary>
+internal static unsafe ulong dxr(global::std.ho* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ulong maxCount;
+	maxCount = 461168601842738790ul;
+	ulong clamped;
+	if (0ul < maxCount)
+	{
+		clamped = maxCount;
+	}
+	else
+	{
+		clamped = 1ul;
+	}
+	ulong result;
+	result = clamped;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Largest element count for the std.ht allocator. Same shape as the other limits: a positive
+/// constant is returned unchanged.
+/// </summary>
+internal static unsafe ulong dxs(global::std.ht* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ulong maxCount;
+	maxCount = 384307168202282325ul;
+	ulong clamped;
+	if (0ul < maxCount)
+	{
+		clamped = maxCount;
+	}
+	else
+	{
+		clamped = 1ul;
+	}
+	ulong result;
+	result = clamped;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Largest DeviceInfo count for the std.hx allocator. A request above this limit would make count *
+/// element size exceed the address range.
+/// </summary>
+internal static unsafe ulong dxt(global::std.hx* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ulong maxCount;
+	maxCount = 576460752303423487ul;
+	ulong clamped;
+	if (0ul < maxCount)
+	{
+		clamped = maxCount;
+	}
+	else
+	{
+		clamped = 1ul;
+	}
+	ulong result;
+	result = clamped;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ax* dxu(global::std.ax* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dyf((global::std.de*)(self), _Off);
+	global::std.ax* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.be* dxv(global::std.be* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dyg((global::std.bf*)(self), _Off);
+	global::std.be* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.jh* dyb(global::std.jh* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dyd((global::std.jj*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.ji* dyc(global::std.ji* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dye((global::std.jk*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.jj* dyd(global::std.jj* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	djc((global::std._Iterator_base_aux*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.jk* dye(global::std.jk* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	djc((global::std._Iterator_base_aux*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+/// <summary>
+/// Exchanges the two pointed-to values. When both arguments are the same address, the exchange is
+/// skipped because it would be a no-op.
+/// </summary>
+internal static unsafe void dyh(global::std._Aux_cont** _Left, global::std._Aux_cont** _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	if (_Left != _Right)
+	{
+		global::std._Aux_cont* _Temp;
+		_Temp = *_Left;
+		*_Left = *_Right;
+		*_Right = _Temp;
+	}
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Raises _X to the integer power _Y by binary exponentiation: one multiply per set bit of |_Y|
+/// plus one squaring per bit. Example: _X = 2, _Y = 5 (binary 101) gives 2 * 16 = 32. A negative _Y
+/// returns the reciprocal, so _Y = -2 with _X = 2 gives 0.25.
+/// </summary>
+internal static double dyj(double _X, int _Y)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	// The magnitude is held unsigned so that negating int.MinValue still yields 2147483648 instead
+	// of overflowing a signed int.
+	uint _Ux;
+	if (_Y >= 0)
+	{
+		_Ux = (uint)(_Y);
+	}
+	else
+	{
+		// For int.MinValue the negation wraps back to int.MinValue, and the cast to uint then
+		// reads it as 2147483648, the correct magnitude.
+		_Ux = (uint)(-_Y);
+	}
+	double _Wpow;
+	_Wpow = 1;
+	// The loop tests for zero after the shift and before squaring, so _X is never squared one more
+	// time than needed. For _Y = 0 the loop runs once with no multiply, and the result stays 1.
+	while (true)
+	{
+		if ((_Ux & 1) != 0)
+		{
+			_Wpow = _Wpow * _X;
+		}
+		_Ux = _Ux >> 1;
+		if (_Ux == 0)
+		{
+			break;
+		}
+		// Squaring can overflow to infinity or underflow to zero for large exponents. Infinity
+		// then propagates into _Wpow, and a negative _Y turns it into 0.
+		_X = _X * _X;
+	}
+	double result;
+	if (_Y < 0)
+	{
+		// When _Wpow is zero, the division gives infinity under IEEE rules and does not throw.
+		result = 1 / _Wpow;
+	}
+	else
+	{
+		result = _Wpow;
+	}
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Single-precision version of the binary power above. Each product is formed in double and then
+/// narrowed to float, so only one rounding step happens per multiply.
+/// </summary>
+internal static float dyk(float _X, int _Y)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	uint _Ux;
+	if (_Y >= 0)
+	{
+		_Ux = (uint)(_Y);
+	}
+	else
+	{
+		_Ux = (uint)(-_Y);
+	}
+	float _Wpow;
+	_Wpow = 1;
+	while (true)
+	{
+		if ((_Ux & 1) != 0)
+		{
+			_Wpow = (float)((double)_Wpow * (double)_X);
+		}
+		_Ux = _Ux >> 1;
+		if (_Ux == 0)
+		{
+			break;
+		}
+		_X = (float)((double)_X * (double)_X);
+	}
+	float result;
+	if (_Y < 0)
+	{
+		// The reciprocal is taken in double before narrowing, which keeps a single rounding on the
+		// final value.
+		result = (float)(1d / _Wpow);
+	}
+	else
+	{
+		result = _Wpow;
+	}
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Pointer swap with the same same-address short-circuit.
+/// </summary>
+internal static unsafe void dyl(char** _Left, char** _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	if (_Left != _Right)
+	{
+		char* _Temp;
+		_Temp = *_Left;
+		*_Left = *_Right;
+		*_Right = _Temp;
+	}
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Every instance of this allocator compares equal, so storage allocated through one instance can
+/// be released through any other.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool dyw(global::std.hx* self, global::std.hx* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return true;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Pointer swap for DeviceInfo slots. It is skipped when both arguments refer to the same slot.
+/// </summary>
+internal static unsafe void dyx(DeviceInfo** _Left, DeviceInfo** _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	if (_Left != _Right)
+	{
+		DeviceInfo* _Temp;
+		_Temp = *_Left;
+		*_Left = *_Right;
+		*_Right = _Temp;
+	}
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dze(global::Json.Value*** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dzf(global::Json.Reader.ErrorInfo** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iq* dzh(global::std.iq* self, global::std.ho* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iq* dzk(global::std.iq* self, global::std.ht* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iq* dzp(global::std.iq* self, global::std.hx* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dzs(global::Json.Value** _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void dzt(global::Json.Reader.ErrorInfo* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dzu(_Ptr, 0);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Destroys the ErrorInfo in place. The object is also freed only when bit 0 of flags is set.
+/// Callers that own separate storage pass 0, as dzt does, so the memory is left for the allocator
+/// to release.
+/// </summary>
+internal static unsafe void* dzu(global::Json.Reader.ErrorInfo* self, uint flags)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dzv(self);
+	// Destruction must come before delete: after delete the object can no longer be touched.
+	if ((flags & 1) != 0)
+	{
+		delete((void*)self);
+	}
+	void* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe char* dzw(global::std.ax* _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	char* result;
+	global::std._Different_checked_iterator_base_type_tag tag;
+	result = ebj(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* dzy(global::std.random_access_iterator_tag* self, global::std.ax* first, global::std.ax* last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eab(global::std.random_access_iterator_tag* self, global::std.be* iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe sbyte* ead(global::std.br* _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	global::std._Different_checked_iterator_base_type_tag tag;
+	result = ebo(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eae(global::std.random_access_iterator_tag* self, global::std.br* first, global::std.br* last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eag(global::std.random_access_iterator_tag* self, global::std.br* iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eai(global::std.random_access_iterator_tag* self, sbyte** iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Unwraps the iterator to its raw pointer by calling the tag-taking overload, which simply
+/// dereferences _It.
+/// </summary>
+internal static unsafe DeviceInfo* eak(DeviceInfo** _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	global::std._Unchanged_checked_iterator_base_type_tag tag;
+	result = eak(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eal(global::std.random_access_iterator_tag* self, DeviceInfo** first, DeviceInfo** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag eam(DeviceInfo** first, DeviceInfo** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ej* eao(global::std.ej** _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.ej* result;
+	global::std._Unchanged_checked_iterator_base_type_tag tag;
+	result = eao(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eap(global::std.random_access_iterator_tag* self, global::std.ej** first, global::std.ej** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag eaq(global::std.ej** first, global::std.ej** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.jc* eas(global::std.jc** _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.jc* result;
+	global::std._Unchanged_checked_iterator_base_type_tag tag;
+	result = eas(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eat(global::std.random_access_iterator_tag* self, global::std.jc** first, global::std.jc** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag eau(global::std.jc** first, global::std.jc** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Undefined_move_tag ebb(DeviceInfo** iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Undefined_move_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ebd(global::std.ho* self, global::std.ej* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ecb(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ebe(global::std.ht* self, global::std.jc* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ecc(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ebg(global::std.hx* self, DeviceInfo* _Ptr, DeviceInfo* _Val)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ece(_Ptr, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ebh(global::std.hx* self, DeviceInfo* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ecf(_Ptr);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.br* ebi(global::std.br* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dvl((global::std.dd*)(self));
+	global::std.br* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe char* ebj(global::std.ax* _It, global::std._Different_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	char* result;
+	result = ecl(_It);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe sbyte* ebo(global::std.br* _It, global::std._Different_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = ecm(_It);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* eak(DeviceInfo** _It, global::std._Unchanged_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = *_It;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ej* eao(global::std.ej** _It, global::std._Unchanged_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.ej* result;
+	result = *_It;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.jc* eas(global::std.jc** _It, global::std._Unchanged_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.jc* result;
+	result = *_It;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* ebv(global::std.bf* _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	global::std._Different_checked_iterator_base_type_tag tag;
+	result = ecr(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag ebw(global::std.bf* first, DeviceInfo** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* ebz(DeviceInfo* _First, DeviceInfo* _Last, DeviceInfo* _Dest, global::std.hx* _Al, global::std._Undefined_move_tag moveTag, global::std._Range_checked_iterator_tag rangeTag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = eax(_First, _Last, _Dest, _Al);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ecb(global::std.ej* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ech(_Ptr, 0);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ecc(global::std.jc* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eci(_Ptr, 0);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ecd(DeviceInfo* _Left, DeviceInfo* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ect(_Left, _Right);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ecf(DeviceInfo* _Ptr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ecj(_Ptr, 0);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Same destroy-then-optionally-free pattern for std.ej. ecb passes 0, so only the destructor runs.
+/// </summary>
+internal static unsafe void* ech(global::std.ej* self, uint flags)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	feb(self);
+	if ((flags & 1) != 0)
+	{
+		delete((void*)self);
+	}
+	void* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Same pattern for std.jc. ecc passes 0, so storage owned by the container's allocator is not
+/// freed here.
+/// </summary>
+internal static unsafe void* eci(global::std.jc* self, uint flags)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eck(self);
+	if ((flags & 1) != 0)
+	{
+		delete((void*)self);
+	}
+	void* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Same pattern for DeviceInfo. ecf passes 0, so the element is destroyed in its slot and the
+/// vector buffer stays allocated.
+/// </summary>
+internal static unsafe void* ecj(DeviceInfo* self, uint flags)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dnc(self);
+	if ((flags & 1) != 0)
+	{
+		delete((void*)self);
+	}
+	void* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* ecr(global::std.bf* _It, global::std._Different_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = ecv(_It);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe long ecu(global::std.be* self, global::std.bf* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	long result;
+	result = dxc((global::std.bf*)(self), _Right);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* ecy(global::std.be* _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	global::std._Different_checked_iterator_base_type_tag tag;
+	result = eda(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag ecz(global::std.be* first, DeviceInfo** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe DeviceInfo* eda(global::std.be* _It, global::std._Different_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	DeviceInfo* result;
+	result = edb(_It);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Forwards to the wide-character SendMessageW. The call blocks until the target window's procedure
+/// has handled the message.
+/// </summary>
+internal static unsafe long SendMessage(global::HWND__* hWnd, uint Msg, ulong wParam, long lParam)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	long result;
+	result = SendMessageW(hWnd, Msg, wParam, lParam);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Returns a pointer to the first occurrence of _SubStr in _Str, or null if there is none. Both
+/// arguments must be zero-terminated.
+/// </summary>
+internal static unsafe sbyte* strstr(sbyte* _Str, sbyte* _SubStr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = gbw(_Str, _SubStr);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Returns a pointer to the first character in _Str that appears in _Control, or null if no such
+/// character exists.
+/// </summary>
+internal static unsafe sbyte* strpbrk(sbyte* _Str, sbyte* _Control)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = gbx(_Str, _Control);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Wide-character counterpart of strstr. Both arguments must be zero-terminated UTF-16 strings.
+/// </summary>
+internal static unsafe char* wcsstr(char* _Str, char* _SubStr)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	char* result;
+	result = gby(_Str, _SubStr);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Forwards to DispatchMessageW. lpMsg is normally a message just retrieved from the thread's
+/// queue.
+/// </summary>
+internal static unsafe long DispatchMessage(global::tagMSG* lpMsg)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	long result;
+	result = DispatchMessageW(lpMsg);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Features* edd(global::Json.Features* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	edc(self);
+	global::Json.Features* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// True when c matches any of the four candidates. This overload and the next one are used for
+/// small fixed sets of characters.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (c != c1 && c != c2 && c != c3 && c != c4)
+	{
+		flag = 0;
+	}
+	else
+	{
+		flag = 1;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte c5)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (c != c1 && c != c2 && c != c3 && c != c4 && c != c5)
+	{
+		flag = 0;
+	}
+	else
+	{
+		flag = 1;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Records the error against the token first, then skips tokens up to skipUntilToken so parsing can
+/// resume. The returned value comes only from the recovery step.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool eeg(global::Json.Reader* self, global::std.dj* message, global::Json.Reader.Token* token, global::Json.Reader.TokenType skipUntilToken)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eed(self, message, token, null);
+	bool result;
+	result = eef(self, skipUntilToken);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Returns the Json.Value pointer at the top of the reader's node stack. The stack must not be
+/// empty when this is called.
+/// </summary>
+internal static unsafe global::Json.Value* eeh(global::Json.Reader* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value* result;
+	result = *eeo((global::std.el*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.el* eem(global::std.el* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	efb((global::std.fr*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool een(global::std.el* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	bool result;
+	result = dvu((global::std.fr*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value** eeo(global::std.el* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value** result;
+	result = efc((global::std.fr*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void eep(global::std.el* self, global::Json.Value** _Val)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	efd((global::std.fr*)self, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void eeq(global::std.el* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dvv((global::std.fr*)self);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void eex(global::std.fs* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	dua(self);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Negation of the equality test efk.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool efa(global::std.sn* self, global::std.sn* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (!efk(self, _Right))
+	{
+		flag = 1;
+	}
+	else
+	{
+		flag = 0;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ix* efg(global::std.ix* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+[System.Runtime.CompilerServices.SpecialName]
+internal static unsafe global::std.ix* efg(global::std.ix* self, global::std.ix* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo* efh(global::std.ix* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo* result;
+	result = ehg(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void efi(global::std.ix* self, global::Json.Reader.ErrorInfo* _Ptr, global::Json.Reader.ErrorInfo* _Val)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ehh(_Ptr, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sq* efl(global::std.sq* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	efm((global::std.sr*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.sr* efm(global::std.sr* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	djc((global::std._Iterator_base_aux*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.ir* efq(global::std.ir* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+[System.Runtime.CompilerServices.SpecialName]
+internal static unsafe global::std.ir* efq(global::std.ir* self, global::std.ir* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value** efr(global::std.ir* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value** result;
+	result = ehl(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void efs(global::std.ir* self, global::Json.Value** _Ptr, global::Json.Value** _Val)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ehm(_Ptr, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo** efy(global::std.jb* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo** result;
+	result = ehr(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value** efz(global::std.ss* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value** result;
+	result = ego((global::std.st*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value*** egf(global::std.iw* self, ulong _Count)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value*** result;
+	result = eht(_Count, null);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Largest ErrorInfo count for the std.ix allocator. The guard keeps the reported limit at 1 or
+/// more.
+/// </summary>
+internal static unsafe ulong egk(global::std.ix* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ulong maxCount;
+	maxCount = 256204778801521550ul;
+	ulong clamped;
+	if (0ul < maxCount)
+	{
+		clamped = maxCount;
+	}
+	else
+	{
+		clamped = 1ul;
+	}
+	ulong result;
+	result = clamped;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Builds a deque iterator at element offset _Off within _Pdeque.
+/// </summary>
+internal static unsafe global::std.ss* egm(global::std.ss* self, ulong _Off, global::std._Container_base_aux* _Pdeque)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	egx((global::std.st*)(self), _Off, _Pdeque);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+/// <summary>
+/// Moves backward by forwarding the negated offset to the forward-advance routine. An _Off of
+/// long.MinValue cannot be negated and wraps to itself.
+/// </summary>
+internal static unsafe global::std.ss* egn(global::std.ss* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.ss* result;
+	result = egw(self, -_Off);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.so* egp(global::std.so* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	efj((global::std.sn*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.so* egp(global::std.so* self, ulong _Off, global::std._Container_base_aux* _Pdeque)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	efj((global::std.sn*)self, _Off, _Pdeque);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.so* egq(global::std.so* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	egv((global::std.sn*)self, _Off);
+	global::std.so* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe long egr(global::std.so* self, global::std.sn* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	long result;
+	result = egl((global::std.sn*)self, _Right);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Largest count of Json.Value pointers for the std.ir allocator. The constant equals 2^61 - 1,
+/// which makes count * 8 bytes fit in 64 bits.
+/// </summary>
+internal static unsafe ulong egu(global::std.ir* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ulong maxCount;
+	maxCount = 2305843009213693951ul;
+	ulong clamped;
+	if (0ul < maxCount)
+	{
+		clamped = maxCount;
+	}
+	else
+	{
+		clamped = 1ul;
+	}
+	ulong result;
+	result = clamped;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.ss* egw(global::std.ss* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ehc((global::std.st*)(self), _Off);
+	global::std.ss* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo* egy(global::std.so* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo* result;
+	result = eey((global::std.sn*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Same negate-and-advance approach for std.so. The long.MinValue case wraps here as well.
+/// </summary>
+internal static unsafe global::std.so* egz(global::std.so* self, long _Off)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.so* result;
+	result = egq(self, -_Off);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.su* eha(global::std.su* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ehb((global::std.sv*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.sv* ehb(global::std.sv* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	djc((global::std._Iterator_base_aux*)self);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+/// <summary>
+/// Constructs the pointer copy in place at _Ptr through placement new. No memory is allocated, so
+/// _Ptr must already point at reserved, unconstructed storage.
+/// </summary>
+internal static unsafe void ehm(global::Json.Value** _Ptr, global::Json.Value** _Val)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value** slot;
+	void* place = (void*)_Ptr; slot = (global::Json.Value**)@new(((ulong)(sizeof(global::Json.Value*))),place);
+	// The placement form can return null. The copy is skipped then, and the slot is not written.
+	if (slot != null)
+	{
+		*slot = *_Val;
+	}
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.jb* ehq(global::std.jb* self, global::std.ix* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iw* ehs(global::std.iw* self, global::std.ir* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iq* ehu(global::std.iq* self, global::std.ix* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.iq* ehv(global::std.iq* self, global::std.ir* other)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo** ehw(global::Json.Reader.ErrorInfo*** _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo** result;
+	global::std._Unchanged_checked_iterator_base_type_tag tag;
+	result = ehw(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Scalar_ptr_iterator_tag ehx(global::Json.Reader.ErrorInfo*** first, global::Json.Reader.ErrorInfo*** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Scalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ehz(global::Json.Reader.ErrorInfo** _First, ulong _Count, global::Json.Reader.ErrorInfo** _Val, global::std.jb* allocator, global::std._Scalar_ptr_iterator_tag iteratorTag, global::std._Range_checked_iterator_tag rangeTag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eit(_First, _Count, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ehf(global::Json.Reader.ErrorInfo** _First, global::Json.Reader.ErrorInfo** _Last, global::std.jb* _Al, global::std._Scalar_ptr_iterator_tag iteratorTag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value*** eia(global::Json.Value**** _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value*** result;
+	global::std._Unchanged_checked_iterator_base_type_tag tag;
+	result = eia(_It, tag);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Scalar_ptr_iterator_tag eib(global::Json.Value**** first, global::Json.Value**** last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Scalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void eid(global::Json.Value*** _First, ulong _Count, global::Json.Value*** _Val, global::std.iw* allocator, global::std._Scalar_ptr_iterator_tag iteratorTag, global::std._Range_checked_iterator_tag rangeTag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eiu(_First, _Count, _Val);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ehk(global::Json.Value*** _First, global::Json.Value*** _Last, global::std.iw* _Al, global::std._Scalar_ptr_iterator_tag iteratorTag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sp* eie(global::std.sp* self, global::std.so* _It)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std.sp* result;
+	global::std._Different_checked_iterator_base_type_tag tag;
+	eiv(self, _It, tag);
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* eif(global::std.random_access_iterator_tag* self, global::std.so* first, global::std.so* last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std._Nonscalar_ptr_iterator_tag eig(global::std.so* first, global::std.so* last)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::std._Nonscalar_ptr_iterator_tag result, tag;
+	result = tag;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo* eil(global::std.sp* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo* result;
+	result = eip((global::std.sw*)self);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sp* eim(global::std.sp* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eiq((global::std.sw*)self);
+	global::std.sp* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe long ein(global::std.sp* self, global::std.sw* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	long result;
+	result = eir((global::std.sw*)self, _Right);
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Negation of the equality test eis.
+/// </summary>
+[return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+internal static unsafe bool eio(global::std.sw* self, global::std.sw* _Right)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	int flag;
+	if (!eis(self, _Right))
+	{
+		flag = 1;
+	}
+	else
+	{
+		flag = 0;
+	}
+	bool result;
+	result = flag != 0;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Reader.ErrorInfo** ehw(global::Json.Reader.ErrorInfo*** _It, global::std._Unchanged_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Reader.ErrorInfo** result;
+	result = *_It;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.Value*** eia(global::Json.Value**** _It, global::std._Unchanged_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	global::Json.Value*** result;
+	result = *_It;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sp* eiv(global::std.sp* self, global::std.so* _It, global::std._Different_checked_iterator_base_type_tag tag)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eiy(_It, self);
+	global::std.sp* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sp* eiz(global::std.sp* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ejb((global::std.sw*)self);
+	global::std.sp* result;
+	result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.sp* eja(global::std.sp* self, ulong _Off, global::std._Container_base_aux* _Pdeque)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ejc((global::std.sw*)self, _Off, _Pdeque);
+#pragma warning restore IDE1006 // Naming Styles
+	return self;
+}
+
+internal static unsafe global::std.random_access_iterator_tag* ejd(global::std.random_access_iterator_tag* self, global::Json.Reader.ErrorInfo*** iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::std.random_access_iterator_tag* ejf(global::std.random_access_iterator_tag* self, global::Json.Value**** iterator)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	var result = self;
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Stores only the raw pointer in StaticString and makes no copy. The pointed-to C string must
+/// therefore outlive the object.
+/// </summary>
+internal static unsafe global::Json.StaticString* ejh(global::Json.StaticString* self, sbyte* czstring)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	*((long*)(self)) = ((long)(czstring));
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Reads back the pointer stored by the constructor. The result is null if null was stored.
+/// </summary>
+internal static unsafe sbyte* eji(global::Json.StaticString* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = ((sbyte*)(*((long*)(self))));
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe sbyte* ejj(global::Json.StaticString* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	sbyte* result;
+	result = ((sbyte*)(*((long*)(self))));
+	return result;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ejk(global::Json.PathArgument* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	fdq((global::std.dj*)self);
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+/// <summary>
+/// Releases a string with free, so only buffers from the matching malloc-family allocation may be
+/// passed in. Null is skipped here explicitly.
+/// </summary>
+internal static unsafe void ejv(global::Json.DefaultValueAllocator* self, sbyte* value)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	if (value != null)
+	{
+		free((void*)value);
+	}
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe global::Json.DummyValueAllocatorInitializer* ekc(global::Json.DummyValueAllocatorInitializer* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	ejx();
+	return self;
+#pragma warning restore IDE1006 // Naming Styles
+}
+
+internal static unsafe void ekf(global::Json.ValueIteratorBase* self)
+{
+#pragma warning disable IDE1006 // Naming Styles
+	eok((global::std.tb.iterator*)self);
+#pragma warning restore IDE1006 // Naming Styles
+}
+}
