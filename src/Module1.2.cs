@@ -229,7 +229,7 @@ internal partial class Module1
 		{
 			// A null-pointer BSTR still takes this path only if ComBstrIsNull is false, which it
 			// never is for 0, so the first arm is unreachable.
-			result = ((*(long*)c == 0L) ? SysAllocStringByteLen(0L, 0u) : SysAllocStringByteLen(*(long*)c, SysStringByteLen(*(long*)c)));
+			result = ((*(long*)c == 0L) ? SysAllocStringByteLen(null, 0u) : SysAllocStringByteLen(*(sbyte**)c, SysStringByteLen(*(char**)c)));
 		}
 		return result;
 	}
@@ -387,7 +387,7 @@ internal partial class Module1
 	{
 		// The old string is released before the new one is allocated, so dest never keeps its
 		// previous contents.
-		fge(*(long*)dest);
+		fge(*(void**)dest);
 		ulong num = fek(src) + 1uL;
 		ulong val;
 		if (num <= 9223372036854775807uL)
@@ -515,7 +515,7 @@ internal partial class Module1
 		ulong num = strlen((sbyte*)buffer);
 		// First call uses code page 0 (CP_ACP) with a null buffer to size the result. The length
 		// excludes the terminator, so one extra char is allocated.
-		num2 = checked((ulong)MultiByteToWideChar(0u, 0u, (sbyte*)buffer, (int)num, 0L, 0));
+		num2 = checked((ulong)MultiByteToWideChar(0u, 0u, (sbyte*)buffer, (int)num, null, 0));
 		num3 = checked(num2 + 1uL);
 		ulong val;
 		ulong num4;
@@ -983,9 +983,9 @@ internal partial class Module1
 		char* ptr2 = wchar;
 		// Code page 1 (CP_OEMCP). Length -1 makes the count include the terminator. The temporary
 		// buffer is freed after fdr has used it.
-		num = (uint)WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, 0L, 0, 0L, 0L);
+		num = (uint)WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, null, 0, null, null);
 		ptr = (sbyte*)fgb(num);
-		WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, (sbyte*)ptr, (int)num, 0L, 0L);
+		WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, (sbyte*)ptr, (int)num, null, null);
 		fdr(szDst, ptr);
 		fge((void*)ptr);
 	}

@@ -958,7 +958,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe std.ValueTree.const_iterator* AssignCheckedBase(std.ValueTree.const_iterator* c, std.ValueTree.const_iterator* _It)
 	{
-		AssignCheckedBase(c, _It, default(std._Unchanged_checked_iterator_base_type_tag));
+		*c = *_It;
 		std.ValueTree.const_iterator* result = c;
 		return result;
 	}
@@ -1189,6 +1189,16 @@ internal unsafe partial class Module1
 	}
 
 	#region "Runtime startup"
+
+	/// <summary>
+	/// The reason the loader last called DllMain with, and the one it passed to the C++/CLI
+	/// start-up; uint.MaxValue until one is recorded.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+
+	[FixedAddressValueType]
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllMainReasonKnown()

@@ -53,7 +53,7 @@ internal partial class Module1
 	/// also fits the Win32 stdcall functions. SetLastError=true makes the runtime save the thread's
 	/// error code after each call, and Marshal.GetLastWin32Error returns that saved value.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdg(char* p0);
@@ -63,291 +63,291 @@ internal partial class Module1
 	/// expects a four-byte Win32 BOOL and would also read three bytes the native side never set.
 	/// Every bool return and bool parameter in this class that carries U1 follows the same rule.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdh(ushort* p0, ushort* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern ushort fdi();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdj(sbyte* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdk(int* p0, int* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int fdl();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdm(std.ios_base* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fdn(std.ios_base* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fdo(std.ios_base* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fdo(std.ios_base* p0, long p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, std.dj* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fdq(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdr(std.dj* p0, std.dj* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdr(std.dj* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fds(std.dj* p0, std.dj* p1, ulong p2, ulong p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.br* fdt(std.dj* p0, std.br* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.br* fdu(std.dj* p0, std.br* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* fdv(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdw(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fdx(std.dj* p0, ulong p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdy(std.dj* p0, sbyte* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdz(std.dj* p0, std.dj* p1, ulong p2, ulong p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, char* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, char* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, std.ej* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void feb(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fec(std.ej* p0, char* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fed(std.ej* p0, ulong p1, char* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fee(std.ej* p0, ulong p1, ulong p2, std.ej* p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fee(std.ej* p0, ulong p1, ulong p2, char* p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ax* fef(std.ej* p0, std.ax* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ax* feg(std.ej* p0, std.ax* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* feh(std.ej* p0, ulong p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* fei(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fej(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fek(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fel(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fem(std.ej* p0, std.ej* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fem(std.ej* p0, char* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fen(std.ej* p0, char* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong feo(std.ej* p0, char* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fep(std.ej* p0, char* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* feq(std.ej* p0, std.ej* p1, ulong p2, ulong p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fer(std.ev* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.en* fes(std.ev* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fet(std.ew* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.eo* feu(std.ew* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fev(std.dr* p0, uint p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* few(std.dr* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fex(std.ds* p0, int p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fey(std.ds* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.hk* fez(std.hk* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.hk* fez(std.hk* p0, std.hk* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ig* ffa(std.ig* p0, std.hk* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* ffb(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffc(std.ej* p0, std.ej* p1);
@@ -356,104 +356,104 @@ internal partial class Module1
 	/// U2 marshals the char as a two-byte wchar_t. Without it, char would default to a one-byte
 	/// ANSI character here and the upper byte would be lost.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffd(std.ej* p0, ulong p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffe(std.ej* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* fff(std.ej* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int ffg(std.en* p0, sbyte p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffh(std.en* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ushort ffi(std.eo* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffj(std.eo* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte ffk(std.ev* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U2)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char ffl(std.ew* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffm(std.en* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffn(std.eo* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* ffo(std.ev* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* ffp(std.ew* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffq(std.dr* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffr(std.ds* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long ffs(std.en* p0, sbyte* p1, long p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fft(std.eo* p0, char* p1, long p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffu(std.ej* p0, ulong p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern bool ffv();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffw(std.ej* p0, std.ej* p1, std.ej* p2);
@@ -462,7 +462,7 @@ internal partial class Module1
 	/// SendMessageW does not return until the target window's procedure has handled the message. If
 	/// the target thread is not pumping messages, the caller blocks.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long SendMessageW(HWND__* p0, uint p1, ulong p2, long p3);
@@ -470,17 +470,17 @@ internal partial class Module1
 	/// <summary>
 	/// abs(int.MinValue) has no positive int, so the result stays negative.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int abs(int p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, sbyte* p1, std.dj* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, std.dj* p1, sbyte* p2);
@@ -490,12 +490,12 @@ internal partial class Module1
 	/// accepts the "0x". Out-of-range input is clamped to the int limits with errno set to ERANGE.
 	/// p1, when not null, receives where parsing stopped.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* gbw(sbyte* p0, sbyte* p1);
@@ -521,7 +521,7 @@ internal partial class Module1
 	/// Only the bits set in the mask p1 are changed to those in p0. _controlfp(0, 0) changes
 	/// nothing and just returns the current control word.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint _controlfp(uint p0, uint p1);
@@ -529,7 +529,7 @@ internal partial class Module1
 	/// <summary>
 	/// When p2 points to a string, p3 counts characters rather than bytes.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetSetOptionW(void* p0, uint p1, void* p2, uint p3);
@@ -549,7 +549,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns 0 for text that holds no number, which cannot be told apart from the text "0".
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int _wtoi(char* p0);
@@ -558,7 +558,7 @@ internal partial class Module1
 	/// The buffer must hold every digit plus the terminator: up to 33 characters for radix 2 with a
 	/// 32-bit value. itoa(255, buf, 16) writes "ff" in lower case.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* itoa(int p0, sbyte* p1, int p2);
@@ -566,7 +566,7 @@ internal partial class Module1
 	/// <summary>
 	/// No bounds check: the destination must hold the whole source plus its terminator.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* strcpy(sbyte* p0, sbyte* p1);
@@ -575,7 +575,7 @@ internal partial class Module1
 	/// Returns int so that end of input (-1) stays apart from every character value. The call
 	/// blocks until input arrives.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int getchar();
@@ -584,7 +584,7 @@ internal partial class Module1
 	/// A null command only checks whether a command processor exists, and returns nonzero if it
 	/// does.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int system(sbyte* p0);
@@ -592,23 +592,23 @@ internal partial class Module1
 	/// <summary>
 	/// Follows the same base and clamping rules as strtol, for wide strings.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int wcstol(char* p0, char** p1, int p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool ffy(std.dj* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetCloseHandle(void* p0);
@@ -616,7 +616,7 @@ internal partial class Module1
 	/// <summary>
 	/// Follows the same rule as _wtoi: text with no number and "0" both give 0.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int atoi(sbyte* p0);
@@ -626,7 +626,7 @@ internal partial class Module1
 	/// nonzero return alone does not mean more data follows, so a read loop must also test p3. p2
 	/// is the buffer size in bytes.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetReadFile(void* p0, void* p1, uint p2, uint* p3);
@@ -634,7 +634,7 @@ internal partial class Module1
 	/// <summary>
 	/// Failure returns null; the reason is the last error. p5 is a pointer-sized context value.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* InternetOpenUrlW(void* p0, char* p1, char* p2, uint p3, uint p4, ulong p5);
@@ -643,7 +643,7 @@ internal partial class Module1
 	/// This handle is the root for every later WinINet handle. Handles opened through it should be
 	/// closed with InternetCloseHandle before the root itself is closed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* InternetOpenW(char* p0, uint p1, char* p2, char* p3, uint p4);
@@ -663,7 +663,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sleep(0) gives up only the rest of the current time slice.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void Sleep(uint p0);
@@ -676,7 +676,7 @@ internal partial class Module1
 	/// The setup packet is passed by value. p3 must be at least the packet's Length field, and p4
 	/// receives the bytes actually moved.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int UsbK_ControlTransfer(void* p0, _WINUSB_SETUP_PACKET p1, byte* p2, uint p3, uint* p4, _OVERLAPPED* p5);
@@ -685,12 +685,12 @@ internal partial class Module1
 	/// p1 selects which driver's function table is loaded into p0. A zero return is failure, with
 	/// the reason in the last error.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LibK_LoadDriverAPI(_KUSB_DRIVER_API* p0, int p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* gbx(sbyte* p0, sbyte* p1);
@@ -699,7 +699,7 @@ internal partial class Module1
 	/// A null p0 returns the handle of the executable itself. The handle adds no reference, so it
 	/// is never freed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe HINSTANCE__* GetModuleHandleA(sbyte* p0);
@@ -708,7 +708,7 @@ internal partial class Module1
 	/// The return excludes the terminator. A return equal to p2 means the path was cut off to fit
 	/// the buffer.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
@@ -717,32 +717,32 @@ internal partial class Module1
 	/// Returns zero once the list is exhausted; LstK_MoveReset starts the walk again. The device
 	/// info entries belong to the list and become invalid after LstK_Free.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_MoveNext(void* p0, _KLST_DEVINFO** p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void LstK_MoveReset(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_FindByVidPid(void* p0, int p1, int p2, _KLST_DEVINFO** p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Free(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void SetLastError(uint p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Count(void* p0, uint* p1);
@@ -751,7 +751,7 @@ internal partial class Module1
 	/// Every list created here needs one LstK_Free, which also ends the life of every KLST_DEVINFO
 	/// pointer obtained from the list.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Init(void** p0, _KLST_FLAG p1);
@@ -759,12 +759,12 @@ internal partial class Module1
 	/// <summary>
 	/// Characters that are not lowercase letters come back unchanged.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern ushort towupper(ushort p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, char* p3, uint p4, uint p5, void* p6, uint p7);
@@ -774,33 +774,33 @@ internal partial class Module1
 	/// thread. RPC_E_CHANGED_MODE means the thread already uses another apartment model, and that
 	/// call must not be matched.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoInitializeEx(void* p0, uint p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffw(std.ej* p0, char* p1, std.ej* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool ffz(std.ej* p0, std.ej* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int wcscmp(char* p0, char* p1);
+	public static extern unsafe int wcscmp(ushort* p0, ushort* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetElement(tagSAFEARRAY* p0, int* p1, void* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetUBound(tagSAFEARRAY* p0, uint p1, int* p2);
@@ -809,12 +809,12 @@ internal partial class Module1
 	/// Dimensions are numbered from 1. The element count is UBound - LBound + 1; for bounds 0 and 4
 	/// that is 5. An empty vector reports UBound as LBound - 1, for example -1 with LBound 0.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetLBound(tagSAFEARRAY* p0, uint p1, int* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int UnregisterDeviceNotification(void* p0);
@@ -824,7 +824,7 @@ internal partial class Module1
 	/// only while that window's thread pumps messages. Unregister the returned handle before the
 	/// window is destroyed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* RegisterDeviceNotificationW(void* p0, void* p1, uint p2);
@@ -833,7 +833,7 @@ internal partial class Module1
 	/// The window belongs to the calling thread, so its messages are dispatched only from that
 	/// thread, and DestroyWindow must also be called there.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe HWND__* CreateWindowExW(uint p0, char* p1, char* p2, uint p3, int p4, int p5, int p6, int p7, HWND__* p8, HMENU__* p9, HINSTANCE__* p10, void* p11);
@@ -842,12 +842,12 @@ internal partial class Module1
 	/// A return of 0 is failure. Registering the same class name twice in one process fails with
 	/// ERROR_CLASS_ALREADY_EXISTS. The class must exist before CreateWindowExW names it.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ushort RegisterClassW(tagWNDCLASSW* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiDestroyDeviceInfoList(void* p0);
@@ -856,7 +856,7 @@ internal partial class Module1
 	/// To size the buffer, call first with p4 null and p5 0. The call fails with
 	/// ERROR_INSUFFICIENT_BUFFER and p6 receives the bytes needed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDeviceRegistryPropertyW(void* p0, _SP_DEVINFO_DATA* p1, uint p2, uint* p3, byte* p4, uint p5, uint* p6);
@@ -864,7 +864,7 @@ internal partial class Module1
 	/// <summary>
 	/// p7 is a flags value that must be 0.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDevicePropertyW(void* p0, _SP_DEVINFO_DATA* p1, _DEVPROPKEY* p2, uint* p3, byte* p4, uint p5, uint* p6, uint p7);
@@ -872,7 +872,7 @@ internal partial class Module1
 	/// <summary>
 	/// p3 and p4 count wide characters, not bytes, including the terminator.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDeviceInstanceIdW(void* p0, _SP_DEVINFO_DATA* p1, char* p2, uint p3, uint* p4);
@@ -882,7 +882,7 @@ internal partial class Module1
 	/// the call fails. Indexes start at 0 and rise by one; the loop ends when the call returns zero
 	/// and the last error is ERROR_NO_MORE_ITEMS.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiEnumDeviceInfo(void* p0, uint p1, _SP_DEVINFO_DATA* p2);
@@ -891,7 +891,7 @@ internal partial class Module1
 	/// Failure also returns INVALID_HANDLE_VALUE, not null. A valid set must be released with
 	/// SetupDiDestroyDeviceInfoList, not CloseHandle.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* SetupDiGetClassDevsW(_GUID* p0, char* p1, HWND__* p2, uint p3);
@@ -901,7 +901,7 @@ internal partial class Module1
 	/// while the window is being created. Otherwise creation and teardown do not finish as
 	/// expected.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long DefWindowProcW(HWND__* p0, uint p1, ulong p2, long p3);
@@ -910,17 +910,17 @@ internal partial class Module1
 	/// Posts WM_QUIT to the calling thread's queue. The thread's message loop sees it only after
 	/// earlier messages are dispatched.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void PostQuitMessage(int p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int DestroyWindow(HWND__* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fga(std.ds* p0, std.ej* p1);
@@ -929,17 +929,17 @@ internal partial class Module1
 	/// The copy is allocated with malloc and must be released with free. A null return means the
 	/// allocation failed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe char* _wcsdup(char* p0);
+	public static extern unsafe char* _wcsdup(ushort* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, std.dj* p1, std.dj* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern float powf(float p0, float p1);
@@ -948,17 +948,17 @@ internal partial class Module1
 	/// logf(0) gives negative infinity and a negative argument gives NaN. sqrt of a negative number
 	/// also gives NaN.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern float logf(float p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double sqrt(double p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int TranslateMessage(tagMSG* p0);
@@ -967,12 +967,12 @@ internal partial class Module1
 	/// PeekMessageW returns at once, with 0 when the queue is empty, rather than waiting. A loop
 	/// built only on it spins unless it also sleeps or waits.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int PeekMessageW(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* gby(char* p0, char* p1);
@@ -981,7 +981,7 @@ internal partial class Module1
 	/// Failure returns INVALID_HANDLE_VALUE (all bits set), not null, so a null check passes a
 	/// failed open. Each valid handle needs one CloseHandle.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* CreateFileW(char* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
@@ -991,7 +991,7 @@ internal partial class Module1
 	/// ERROR_MORE_DATA means the buffer was too small. String data is not guaranteed to end with a
 	/// terminator.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
@@ -1000,7 +1000,7 @@ internal partial class Module1
 	/// The registry functions return an error code directly, where 0 means success. They do not
 	/// return a BOOL, and their error is not the last error.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
@@ -1008,12 +1008,12 @@ internal partial class Module1
 	/// <summary>
 	/// Each key opened by RegOpenKeyExW needs exactly one RegCloseKey.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegCloseKey(HKEY__* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void CoUninitialize();
@@ -1022,7 +1022,7 @@ internal partial class Module1
 	/// Messages reach the window procedure only through this call. Without it, registered device
 	/// notices pile up in the queue.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long DispatchMessageW(tagMSG* p0);
@@ -1031,7 +1031,7 @@ internal partial class Module1
 	/// The same pairing rule as CoInitializeEx applies: one CoUninitialize for each S_OK or
 	/// S_FALSE.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoInitialize(void* p0);
@@ -1040,12 +1040,12 @@ internal partial class Module1
 	/// On success p4 receives an interface pointer that holds one reference, which must be released
 	/// once.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CloseHandle(void* p0);
@@ -1053,7 +1053,7 @@ internal partial class Module1
 	/// <summary>
 	/// Delete only when no thread owns the section or waits on it.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -1062,12 +1062,12 @@ internal partial class Module1
 	/// The critical section must be initialised before the first Enter and must not move
 	/// afterwards. A section kept in a static field depends on FixedAddressValueType for this.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -1076,12 +1076,12 @@ internal partial class Module1
 	/// A thread may enter again while it already owns the section. Every Enter must be matched by a
 	/// Leave on the same thread, and the owner must leave as many times as it entered.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetLastError();
@@ -1090,43 +1090,43 @@ internal partial class Module1
 	/// The destination must already be terminated and must have room for both strings and one
 	/// terminator.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe char* wcscat(char* p0, char* p1);
+	public static extern unsafe char* wcscat(ushort* p0, ushort* p1);
 
 	/// <summary>
 	/// No bounds check: the destination must hold the source plus its terminator, counted in wide
 	/// characters.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe char* wcscpy(char* p0, char* p1);
+	public static extern unsafe char* wcscpy(ushort* p0, ushort* p1);
 
 	/// <summary>
 	/// With p3 = -1 the input is read up to its terminator and the count includes it, so "abc"
 	/// gives 4. When p5 is 0 nothing is written and the return is the buffer size needed in bytes.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+	public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
 	/// <summary>
 	/// The same rules apply in reverse. With p3 = -1 the result counts the terminator, and p5 = 0
 	/// returns the size needed in wide characters rather than bytes.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
+	public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
 
 	/// <summary>
 	/// On failure null is returned and the old block stays allocated. Storing the result straight
 	/// into the only pointer to that block loses it.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* realloc(void* p0, ulong p1);
@@ -1134,17 +1134,17 @@ internal partial class Module1
 	/// <summary>
 	/// A null return means success. On failure the handle passed in is returned.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* LocalFree(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int VariantClear(tagVARIANT* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
@@ -1153,12 +1153,12 @@ internal partial class Module1
 	/// Call VariantInit before any other Variant function touches the structure, and VariantClear
 	/// when done, so owned strings and interfaces are released.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void VariantInit(tagVARIANT* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void SysFreeString(char* p0);
@@ -1167,12 +1167,12 @@ internal partial class Module1
 	/// Counts characters without the terminator. A BSTR holding "abc" gives 3 here and 6 from
 	/// SysStringByteLen. Free BSTRs only with SysFreeString.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint SysStringLen(char* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint SysStringByteLen(char* p0);
@@ -1181,12 +1181,12 @@ internal partial class Module1
 	/// p1 counts bytes, not characters: SysAllocStringByteLen(s, 6) holds three wide characters. A
 	/// terminator is added after those bytes.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* SysAllocString(char* p0);
@@ -1199,7 +1199,7 @@ internal partial class Module1
 	/// No terminator is written when the source has p2 or more characters. Copying "abcd" with p2 =
 	/// 4 fills four characters and no zero, so the caller must terminate the buffer itself.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* wcsncpy(char* p0, char* p1, ulong p2);
@@ -1208,67 +1208,67 @@ internal partial class Module1
 	/// The call goes to the current invalid-parameter handler; the default handler ends the
 	/// process.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _invalid_parameter_noinfo();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* fgb(ulong p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* @new(ulong p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0, std.exception* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgd(std.exception* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0, sbyte** p1);
@@ -1276,7 +1276,7 @@ internal partial class Module1
 	/// <summary>
 	/// p0's fill value is cut to one byte: a fill of 0x1FF writes bytes of 0xFF.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memset(void* p0, int p1, ulong p2);
@@ -1284,7 +1284,7 @@ internal partial class Module1
 	/// <summary>
 	/// The result is the byte count before the terminator; an empty string gives 0.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong strlen(sbyte* p0);
@@ -1292,17 +1292,17 @@ internal partial class Module1
 	/// <summary>
 	/// Counts wide characters, not bytes: "ab" gives 2 and takes 6 bytes with its terminator.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong wcslen(char* p0);
+	public static extern unsafe ulong wcslen(ushort* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fge(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void delete(void* p0);
@@ -1310,48 +1310,48 @@ internal partial class Module1
 	/// <summary>
 	/// The ranges must not overlap; memmove_s handles overlap.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memcpy(void* p0, void* p1, ulong p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1, sbyte* p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, std.dj* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, sbyte p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* fgg(std.dj* p0, ulong p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgh(std.dj* p0, ulong p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fgi(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dt* fgj(std.dt* p0, std.dj* p1, sbyte p2);
@@ -1360,12 +1360,12 @@ internal partial class Module1
 	/// p1 is the destination capacity in bytes and p3 the count. A count above the capacity is
 	/// rejected with a nonzero return, and overlapping ranges are allowed.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int memmove_s(void* p0, ulong p1, void* p2, ulong p3);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgk(std.dj* p0, std.dj* p1);
@@ -1373,7 +1373,7 @@ internal partial class Module1
 	/// <summary>
 	/// Searching for 0 returns a pointer to the terminator, never null.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* strchr(sbyte* p0, int p1);
@@ -1381,72 +1381,72 @@ internal partial class Module1
 	/// <summary>
 	/// Only the sign of the result is meaningful, not whether it equals -1 or 1.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* malloc(ulong p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void free(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fgl(std.ios_base* p0, int p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fgl(std.ios_base* p0, int p1, int p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgm(std.fx* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, ulong p1, sbyte p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fgn(std.dj* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fev(std.dr* p0, int p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.fx* fgo(std.fx* p0, int p1, int p2);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgp(std.fx* p0, std.dj* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte ffk(std.ev* p0, sbyte p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fgq(std.dr* p0, std.dj* p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.vh* fgr(std.vh* p0, long p1);
@@ -1455,7 +1455,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _getFiberPtrId();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _amsg_exit(int p0);
@@ -1464,57 +1464,57 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void __security_init_cookie();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgs(string p0, Exception p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgs(string p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgt();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgu(Exception p0, Exception p1);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgv(EventHandler p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _cexit();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.locale.facet* fgx(std.locale.facet* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgy(int p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgz(int p0);
@@ -1522,7 +1522,7 @@ internal partial class Module1
 	/// <summary>
 	/// abort ends the process without running handlers registered to run at exit.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void abort();
@@ -1531,17 +1531,17 @@ internal partial class Module1
 	/// _decode_pointer(_encode_pointer(p)) returns p. An encoded null is not zero, so compare
 	/// stored values with _encoded_null() rather than with null.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encode_pointer(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _decode_pointer(void* p0);
 
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encoded_null();
