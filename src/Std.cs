@@ -236,24 +236,11 @@ namespace std
 	internal struct ev { }
 	internal struct ew { }
 	internal struct fx { }
-	internal struct gz { }
 	internal struct hk { }
-	internal struct hm { }
-	internal struct hn { }
 	internal struct ho { }
-	internal struct hs { }
 	internal struct ht { }
-	internal struct hw { }
 	internal struct hx { }
-	internal struct ia { }
-	internal struct ib { }
-	internal struct ic { }
 	internal struct ig { }
-	internal struct ih { }
-	internal struct ii { }
-	internal struct ik { }
-	internal struct im { }
-	internal struct io { }
 	internal struct iq { }
 	internal struct ir { }
 	internal struct iw { }
