@@ -29,6 +29,21 @@ internal partial class Module1
 		dyi(*(long*)c, *(long*)_Right);
 	}
 
+	internal static unsafe void dyi(long _Left, long _Right)
+	{
+		// The owned aux links were swapped just before (dyh); swapping what they hold makes each
+		// link point back at the container that now owns it, while iterators keep following their
+		// elements.
+		std._Aux_cont* left = (std._Aux_cont*)_Left;
+		std._Aux_cont* right = (std._Aux_cont*)_Right;
+		if (left != right)
+		{
+			std._Aux_cont temp = *left;
+			*left = *right;
+			*right = temp;
+		}
+	}
+
 	internal static unsafe void ContainerBaseAuxDestroy(std._Container_base_aux* c)
 	{
 		return;
@@ -164,6 +179,38 @@ internal partial class Module1
 		dkq(c);
 	}
 
+	internal static unsafe uint dkk(long data)
+	{
+		// Every _bstr_t that shares the Data_t holds one count; interlocked, as copies may live on
+		// other threads.
+		uint result = System.Threading.Interlocked.Increment(ref ((_bstr_t.Data_t*)data)->m_RefCount);
+		return result;
+	}
+
+	internal static unsafe uint dkl(long data)
+	{
+		uint result = System.Threading.Interlocked.Decrement(ref ((_bstr_t.Data_t*)data)->m_RefCount);
+		// The last holder deletes the Data_t together with both of its strings.
+		if (result == 0u)
+		{
+			BstrDataDelete((_bstr_t.Data_t*)data, 1u);
+		}
+		return result;
+	}
+
+	internal static unsafe void dkq(_bstr_t.Data_t* c)
+	{
+		// The wide string is a BSTR; the narrow copy, made on demand, is plain heap memory.
+		if (c->m_wstr != null)
+		{
+			SysFreeString(c->m_wstr);
+		}
+		if (c->m_str != null)
+		{
+			delete((void*)c->m_str);
+		}
+	}
+
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe _variant_t* VariantCopyConstruct(_variant_t* c, _variant_t* varSrc)
 	{
@@ -204,6 +251,44 @@ internal partial class Module1
 		dsv((ATL.gd*)c);
 	}
 
+	internal static unsafe IUnknown* dss(ATL.gc* c, long lp)
+	{
+		IUnknown* result = (IUnknown*)lp;
+		// The new pointer is held before the old one is released, so assigning a pointer to the
+		// one it already holds cannot free the object in between.
+		// AddRef and Release are slots 1 and 2 of the IUnknown vtable.
+		if (result != null)
+		{
+			((delegate* unmanaged<IUnknown*, uint>)result->lpVtbl[1])(result);
+		}
+		if (c->p != null)
+		{
+			((delegate* unmanaged<IUnknown*, uint>)c->p->lpVtbl[2])(c->p);
+		}
+		c->p = result;
+		return result;
+	}
+
+	internal static unsafe void dsv(ATL.gd* c)
+	{
+		if (c->p != null)
+		{
+			((delegate* unmanaged<IUnknown*, uint>)c->p->lpVtbl[2])(c->p);
+		}
+	}
+
+	internal static unsafe ATL.gd* duc(ATL.gd* c, IUnknown* lp)
+	{
+		// The smart pointer takes its own reference on what it is given.
+		c->p = lp;
+		if (c->p != null)
+		{
+			((delegate* unmanaged<IUnknown*, uint>)c->p->lpVtbl[1])(c->p);
+		}
+		ATL.gd* result = c;
+		return result;
+	}
+
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe ATL.CComBSTR* ComBstrCopy(ATL.CComBSTR* c, ATL.CComBSTR* src)
 	{
@@ -242,6 +327,13 @@ internal partial class Module1
 		return result;
 	}
 
+	internal static void dky(int hr)
+	{
+		// ATL reports a failed HRESULT by throwing; here it surfaces as a COMException that
+		// carries the code.
+		throw new System.Runtime.InteropServices.COMException(System.Runtime.InteropServices.Marshal.GetExceptionForHR(hr)?.Message, hr);
+	}
+
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe ATL.CComVariant* ComVariantCopy(ATL.CComVariant* c, ATL.CComVariant* varSrc)
 	{
@@ -254,6 +346,18 @@ internal partial class Module1
 	{
 		int result = VariantCopy((tagVARIANT*)c, pSrc);
 		return result;
+	}
+
+	internal static unsafe void dmo(ATL.CComVariant* c, tagVARIANT* pSrc)
+	{
+		int hr = ComVariantCopyFrom(c, pSrc);
+		// A failed copy leaves the variant holding the error instead: VT_ERROR (10) with the
+		// HRESULT as its scode.
+		if (hr < 0)
+		{
+			c->v.vt = 10;
+			c->v.lVal = hr;
+		}
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -344,6 +448,28 @@ internal partial class Module1
 		}
 		DeviceInfo* result = c;
 		return result;
+	}
+
+	internal static unsafe void dnj(DeviceInfo* c, DeviceInfo* other)
+	{
+		// The name is owned by each DeviceInfo, so it is duplicated through a temporary wstring
+		// (DeviceInfoCopyString takes one); a missing name stays missing.
+		if (other->Name != null)
+		{
+			std.ej name;
+			fea(&name, other->Name);
+			DeviceInfoCopyString(c, (char**)c, &name);
+			feb(&name);
+		}
+		else
+		{
+			fge(*(void**)c);
+			*(long*)c = 0L;
+		}
+		// The 24 bytes after the name are plain values and are copied as they are.
+		*(long*)((byte*)c + 8) = *(long*)((byte*)other + 8);
+		*(long*)((byte*)c + 16) = *(long*)((byte*)other + 16);
+		*(long*)((byte*)c + 24) = *(long*)((byte*)other + 24);
 	}
 
 	internal static unsafe void DeviceInfoSetName(DeviceInfo* c, std.ej* str)
@@ -976,6 +1102,19 @@ internal partial class Module1
 		return result;
 	}
 
+	internal static int isAM8xx7Series(int nPid)
+	{
+		// The 16 ids after the Am4xx7 block; SetGain and isEdof50 treat the two blocks together.
+		int result = ((nPid >= 2544 && nPid <= 2559) ? 1 : 0);
+		return result;
+	}
+
+	internal static int isAF4x35Series(int nPid)
+	{
+		int result = ((nPid >= 2560 && nPid <= 2575) ? 1 : 0);
+		return result;
+	}
+
 	internal static unsafe void Wchar_tToString(std.dj* szDst, char* wchar)
 	{
 		sbyte* ptr;
@@ -1252,6 +1391,136 @@ internal partial class Module1
 		return result;
 	}
 
+	/// <summary>The product id that the camera functions test; filled from nCurrPid while 0.</summary>
+	internal static int nPid;
+
+	/// <summary>The product id of the camera that Init last selected.</summary>
+	internal static int nCurrPid;
+
+	/// <summary>The selected camera's place in the USB device list (90: kept with no devices; -1: none).</summary>
+	internal static int VideoDeviceIndex;
+
+	/// <summary>1 while MicroTouch is switched on.</summary>
+	internal static int m_EnableMT;
+
+	// The I2C slave addresses (7-bit) of the two chips behind the bridge. They are this library's
+	// choice: the board decides the real ones, and the stand-in only keeps the two apart.
+	internal const uint SensorI2cAddress = 0x3C;
+
+	internal const uint LedControllerI2cAddress = 0x10;
+
+	// The bridge's own registers are one byte wide; SetAWBG splits its value into two of them.
+	internal const uint BridgeRegisterBytes = 1u;
+
+	// A processing property's value travels as a 4-byte little-endian int.
+	internal const byte ProcAmpValueBytes = 4;
+
+	internal static unsafe int GetVideoDeviceCount()
+	{
+		int result;
+		void* list = null;
+		uint count = 0u;
+		// The list is taken afresh on each call, so cameras plugged in or out since are counted
+		// right; a list that cannot be made counts as no devices.
+		if (LstK_Init(&list, _KLST_FLAG.KLST_FLAG_NONE) != 0)
+		{
+			LstK_Count(list, &count);
+			LstK_Free(list);
+		}
+		result = (int)count;
+		return result;
+	}
+
+	internal static unsafe void Init()
+	{
+		void* list = null;
+		_KLST_DEVINFO* info = null;
+		etLib2_Init();
+		// The bridge numbers its devices in the order of the USB list, so the VideoDeviceIndex-th
+		// entry is the selected camera. An index with no entry (90, -1, past the end) keeps the
+		// product ids as they were.
+		if (LstK_Init(&list, _KLST_FLAG.KLST_FLAG_NONE) != 0)
+		{
+			int num = 0;
+			while (LstK_MoveNext(list, &info) != 0)
+			{
+				if (num == VideoDeviceIndex)
+				{
+					nCurrPid = info->Pid;
+					// nPid is set too, so the functions that fill it lazily see the new camera
+					// and not the one chosen before.
+					nPid = nCurrPid;
+					break;
+				}
+				num++;
+			}
+			LstK_Free(list);
+		}
+	}
+
+	internal static unsafe uint ReadFrom88x(int deviceIndex, uint reg)
+	{
+		// A failed read leaves the 0 it starts with.
+		uint result = 0u;
+		etLib2_RegRead_DevNum(deviceIndex, BridgeRegisterBytes, reg, &result);
+		return result;
+	}
+
+	internal static unsafe int WriteTo88x(int deviceIndex, uint reg, uint value)
+	{
+		int result = etLib2_RegWrite_DevNum(deviceIndex, BridgeRegisterBytes, reg, &value);
+		return result;
+	}
+
+	internal static unsafe int WriteTo90x(int deviceIndex, uint reg, uint value)
+	{
+		// The sensor's register index is 16 bits, sent high byte first; one data byte follows.
+		byte* index = stackalloc byte[2];
+		index[0] = (byte)(reg >> 8);
+		index[1] = (byte)reg;
+		byte data = (byte)value;
+		int result = etLib2_I2cWrite_DevNum(deviceIndex, SensorI2cAddress, 1u, index, 2u, &data);
+		return result;
+	}
+
+	internal static unsafe uint ReadFromPIC(int deviceIndex, uint reg)
+	{
+		// The LED controller's registers are 8-bit, read one byte at a time; a failed read gives 0.
+		byte index = (byte)reg;
+		byte data = 0;
+		etLib2_I2cRead_DevNum(deviceIndex, LedControllerI2cAddress, 1u, &index, 1u, &data);
+		uint result = data;
+		return result;
+	}
+
+	internal static unsafe int WriteToFLC(int deviceIndex, uint reg, uint value)
+	{
+		// The same chip and register space as ReadFromPIC.
+		byte index = (byte)reg;
+		byte data = (byte)value;
+		int result = etLib2_I2cWrite_DevNum(deviceIndex, LedControllerI2cAddress, 1u, &index, 1u, &data);
+		return result;
+	}
+
+	internal static unsafe int SetVideoProcAmp(int prop, int value)
+	{
+		// Processing properties (9 gain, 13 power-line frequency) belong to the selected camera,
+		// so they go to VideoDeviceIndex rather than to a device the caller names.
+		byte* data = stackalloc byte[ProcAmpValueBytes];
+		*(int*)data = value;
+		int result = etLib2_Custom_CMD_Write(VideoDeviceIndex, (byte)prop, ProcAmpValueBytes, data);
+		return result;
+	}
+
+	internal static unsafe int GetVideoProcAmp(int prop)
+	{
+		byte* data = stackalloc byte[ProcAmpValueBytes];
+		*(int*)data = 0;
+		etLib2_Custom_CMD_Read(VideoDeviceIndex, (byte)prop, ProcAmpValueBytes, data);
+		int result = *(int*)data;
+		return result;
+	}
+
 	internal static unsafe void DestroyListBase(std.el* c)
 	{
 		dsq((std.fr*)c);
@@ -1330,5 +1599,121 @@ internal partial class Module1
 	internal static unsafe std.ho* ContainerInit(std.ho* c)
 	{
 		return c;
+	}
+
+	internal static unsafe void dsq(std.fr* c)
+	{
+		std.ir al;
+		std.iw almap;
+		std.iq alaux;
+		// The elements are bare Json.Value pointers with nothing to destroy: the blocks that hold
+		// them (2 pointers each), then the map of blocks, then the aux link are freed.
+		for (ulong num = c->_Mapsize; num > 0uL; )
+		{
+			num--;
+			if (c->_Map[num] != null)
+			{
+				dvw(&al, (Json.Value**)c->_Map[num], 2uL);
+			}
+		}
+		if (c->_Map != null)
+		{
+			dvx(&almap, (Json.Value***)c->_Map, c->_Mapsize);
+		}
+		c->_Map = null;
+		c->_Mapsize = 0uL;
+		c->_Myoff = 0uL;
+		c->_Mysize = 0uL;
+		dvt(&alaux, c->_Myownedaux, 1uL);
+	}
+
+	internal static unsafe ulong dtg(std.gz* c)
+	{
+		ulong result = (c->_Myfirst == null) ? 0uL : (ulong)(c->_Mylast - c->_Myfirst);
+		return result;
+	}
+
+	internal static unsafe std.bf* dvg(std.bf* c)
+	{
+		c->_Myptr++;
+		std.bf* result = c;
+		return result;
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool dvh(std.bf* c, std.bf* _Right)
+	{
+		// Iterators of one vector are equal when they stand on the same element.
+		bool result = c->_Myptr == _Right->_Myptr;
+		return result;
+	}
+
+	internal static unsafe void dtz(std.ih* c)
+	{
+		std.iq alaux;
+		// This base owns only the aux link that the container's iterators reach it through.
+		dvt(&alaux, c->_Myownedaux, 1uL);
+	}
+
+	internal static unsafe void dub(std.ii* c)
+	{
+		std.iq alaux;
+		dvt(&alaux, c->_Myownedaux, 1uL);
+	}
+
+	internal static unsafe void duj(std.ik* c)
+	{
+		std.ho al;
+		std.iq alaux;
+		// Each wstring is destroyed in its slot before the storage goes, then the aux link.
+		if (c->_Myfirst != null)
+		{
+			for (std.ej* ptr = c->_Myfirst; ptr != c->_Mylast; ptr++)
+			{
+				ebd(&al, ptr);
+			}
+			dwj(&al, c->_Myfirst, (ulong)(c->_Myend - c->_Myfirst));
+		}
+		c->_Myfirst = null;
+		c->_Mylast = null;
+		c->_Myend = null;
+		dvt(&alaux, c->_Myownedaux, 1uL);
+	}
+
+	internal static unsafe void dur(std.im* c)
+	{
+		std.ht al;
+		std.iq alaux;
+		if (c->_Myfirst != null)
+		{
+			for (std.jc* ptr = c->_Myfirst; ptr != c->_Mylast; ptr++)
+			{
+				ebe(&al, ptr);
+			}
+			dwq(&al, c->_Myfirst, (ulong)(c->_Myend - c->_Myfirst));
+		}
+		c->_Myfirst = null;
+		c->_Mylast = null;
+		c->_Myend = null;
+		dvt(&alaux, c->_Myownedaux, 1uL);
+	}
+
+	internal static unsafe void dvc(std.io* c)
+	{
+		std.hx al;
+		std.iq alaux;
+		// Destroying a DeviceInfo frees its name; the vector's storage is freed after.
+		if (c->_Myfirst != null)
+		{
+			for (DeviceInfo* ptr = c->_Myfirst; ptr != c->_Mylast; ptr++)
+			{
+				ebh(&al, ptr);
+			}
+			dww(&al, c->_Myfirst, (ulong)(c->_Myend - c->_Myfirst));
+		}
+		c->_Myfirst = null;
+		c->_Mylast = null;
+		c->_Myend = null;
+		dvt(&alaux, c->_Myownedaux, 1uL);
 	}
 }
