@@ -186,10 +186,15 @@ namespace std
 		public dc _Base;
 	}
 
-	/// <summary>The 48-byte element of the vector that ht allocates for.</summary>
+	/// <summary>
+	/// The 48-byte element of the vector that ht allocates for: a wide string and the 8-byte value
+	/// after it. Its destructor (eck) has only the string to free.
+	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 48)]
 	internal struct jc
 	{
+		public ej first;
+		public long second;
 	}
 
 	/// <summary>std::deque of Json.Reader.ErrorInfo, on the layout of fr.</summary>
