@@ -54,7 +54,6 @@ internal partial class Module1
 	/// error code after each call, and Marshal.GetLastWin32Error returns that saved value.
 	/// </summary>
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdg(char* p0);
 
@@ -64,291 +63,234 @@ internal partial class Module1
 	/// Every bool return and bool parameter in this class that carries U1 follows the same rule.
 	/// </summary>
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdh(ushort* p0, ushort* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern ushort fdi();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdj(sbyte* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdk(int* p0, int* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int fdl();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fdm(std.ios_base* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fdn(std.ios_base* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fdo(std.ios_base* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fdo(std.ios_base* p0, long p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fdq(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdr(std.dj* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdr(std.dj* p0, sbyte* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fds(std.dj* p0, std.dj* p1, ulong p2, ulong p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.br* fdt(std.dj* p0, std.br* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.br* fdu(std.dj* p0, std.br* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* fdv(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdw(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fdx(std.dj* p0, ulong p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fdy(std.dj* p0, sbyte* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdz(std.dj* p0, std.dj* p1, ulong p2, ulong p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, char* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fea(std.ej* p0, std.ej* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void feb(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fec(std.ej* p0, char* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fed(std.ej* p0, ulong p1, char* p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fee(std.ej* p0, ulong p1, ulong p2, std.ej* p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* fee(std.ej* p0, ulong p1, ulong p2, char* p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ax* fef(std.ej* p0, std.ax* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ax* feg(std.ej* p0, std.ax* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* feh(std.ej* p0, ulong p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* fei(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fej(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fek(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fel(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fem(std.ej* p0, std.ej* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fem(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fen(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong feo(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fep(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* feq(std.ej* p0, std.ej* p1, ulong p2, ulong p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fer(std.ev* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.en* fes(std.ev* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fet(std.ew* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.eo* feu(std.ew* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fev(std.dr* p0, uint p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* few(std.dr* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fex(std.ds* p0, int p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fey(std.ds* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.hk* fez(std.hk* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.hk* fez(std.hk* p0, std.hk* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ig* ffa(std.ig* p0, std.hk* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* ffb(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffc(std.ej* p0, std.ej* p1);
 
@@ -357,104 +299,84 @@ internal partial class Module1
 	/// ANSI character here and the upper byte would be lost.
 	/// </summary>
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffd(std.ej* p0, ulong p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffe(std.ej* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* fff(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int ffg(std.en* p0, sbyte p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffh(std.en* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ushort ffi(std.eo* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffj(std.eo* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte ffk(std.ev* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U2)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char ffl(std.ew* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffm(std.en* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffn(std.eo* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* ffo(std.ev* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* ffp(std.ew* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffq(std.dr* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffr(std.ds* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long ffs(std.en* p0, sbyte* p1, long p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long fft(std.eo* p0, char* p1, long p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ffu(std.ej* p0, ulong p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern bool ffv();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffw(std.ej* p0, std.ej* p1, std.ej* p2);
 
@@ -463,7 +385,6 @@ internal partial class Module1
 	/// the target thread is not pumping messages, the caller blocks.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long SendMessageW(HWND__* p0, uint p1, ulong p2, long p3);
 
@@ -471,17 +392,14 @@ internal partial class Module1
 	/// abs(int.MinValue) has no positive int, so the result stays negative.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int abs(int p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, sbyte* p1, std.dj* p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, std.dj* p1, sbyte* p2);
 
@@ -491,12 +409,10 @@ internal partial class Module1
 	/// p1, when not null, receives where parsing stopped.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* gbw(sbyte* p0, sbyte* p1);
 
@@ -505,15 +421,15 @@ internal partial class Module1
 	/// marshaling step, their pointer, byte and uint types must match the native signatures
 	/// exactly. PreserveSig keeps each return value as declared.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int etLib2_GetDevTotalNum();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int etLib2_Init();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void etLib2_Release();
 
@@ -522,7 +438,6 @@ internal partial class Module1
 	/// nothing and just returns the current control word.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint _controlfp(uint p0, uint p1);
 
@@ -530,19 +445,18 @@ internal partial class Module1
 	/// When p2 points to a string, p3 counts characters rather than bytes.
 	/// </summary>
 	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetSetOptionW(void* p0, uint p1, void* p2, uint p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_Custom_CMD_Write(int p0, byte p1, byte p2, byte* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_Custom_CMD_Read(int p0, byte p1, byte p2, byte* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void etLib2_SelectI2cBus_DevNum(int p0, byte p1, int p2);
 
@@ -550,7 +464,6 @@ internal partial class Module1
 	/// Returns 0 for text that holds no number, which cannot be told apart from the text "0".
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int _wtoi(char* p0);
 
@@ -559,7 +472,6 @@ internal partial class Module1
 	/// 32-bit value. itoa(255, buf, 16) writes "ff" in lower case.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* itoa(int p0, sbyte* p1, int p2);
 
@@ -567,7 +479,6 @@ internal partial class Module1
 	/// No bounds check: the destination must hold the whole source plus its terminator.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* strcpy(sbyte* p0, sbyte* p1);
 
@@ -576,7 +487,6 @@ internal partial class Module1
 	/// blocks until input arrives.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int getchar();
 
@@ -585,7 +495,6 @@ internal partial class Module1
 	/// does.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int system(sbyte* p0);
 
@@ -593,23 +502,19 @@ internal partial class Module1
 	/// Follows the same base and clamping rules as strtol, for wide strings.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int wcstol(char* p0, char** p1, int p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool ffy(std.dj* p0, sbyte* p1);
 
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
 
 	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetCloseHandle(void* p0);
 
@@ -617,7 +522,6 @@ internal partial class Module1
 	/// Follows the same rule as _wtoi: text with no number and "0" both give 0.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int atoi(sbyte* p0);
 
@@ -627,7 +531,6 @@ internal partial class Module1
 	/// is the buffer size in bytes.
 	/// </summary>
 	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int InternetReadFile(void* p0, void* p1, uint p2, uint* p3);
 
@@ -635,7 +538,6 @@ internal partial class Module1
 	/// Failure returns null; the reason is the last error. p5 is a pointer-sized context value.
 	/// </summary>
 	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* InternetOpenUrlW(void* p0, char* p1, char* p2, uint p3, uint p4, ulong p5);
 
@@ -644,19 +546,18 @@ internal partial class Module1
 	/// closed with InternetCloseHandle before the root itself is closed.
 	/// </summary>
 	[DllImport("wininet", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* InternetOpenW(char* p0, uint p1, char* p2, char* p3, uint p4);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_RegRead_DevNum(int p0, uint p1, uint p2, uint* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_RegWrite_DevNum(int p0, uint p1, uint p2, uint* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_I2cRead_DevNum(int p0, uint p1, uint p2, byte* p3, uint p4, byte* p5);
 
@@ -664,11 +565,10 @@ internal partial class Module1
 	/// Sleep(0) gives up only the rest of the current time slice.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void Sleep(uint p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("etLib2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int etLib2_I2cWrite_DevNum(int p0, uint p1, uint p2, byte* p3, uint p4, byte* p5);
 
@@ -677,7 +577,6 @@ internal partial class Module1
 	/// receives the bytes actually moved.
 	/// </summary>
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int UsbK_ControlTransfer(void* p0, _WINUSB_SETUP_PACKET p1, byte* p2, uint p3, uint* p4, _OVERLAPPED* p5);
 
@@ -686,12 +585,10 @@ internal partial class Module1
 	/// the reason in the last error.
 	/// </summary>
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LibK_LoadDriverAPI(_KUSB_DRIVER_API* p0, int p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* gbx(sbyte* p0, sbyte* p1);
 
@@ -700,7 +597,6 @@ internal partial class Module1
 	/// is never freed.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe HINSTANCE__* GetModuleHandleA(sbyte* p0);
 
@@ -709,7 +605,6 @@ internal partial class Module1
 	/// the buffer.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
 
@@ -718,32 +613,26 @@ internal partial class Module1
 	/// info entries belong to the list and become invalid after LstK_Free.
 	/// </summary>
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_MoveNext(void* p0, _KLST_DEVINFO** p1);
 
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void LstK_MoveReset(void* p0);
 
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_FindByVidPid(void* p0, int p1, int p2, _KLST_DEVINFO** p3);
 
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Free(void* p0);
 
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void SetLastError(uint p0);
 
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Count(void* p0, uint* p1);
 
@@ -752,7 +641,6 @@ internal partial class Module1
 	/// pointer obtained from the list.
 	/// </summary>
 	[DllImport("libusbK", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int LstK_Init(void** p0, _KLST_FLAG p1);
 
@@ -760,12 +648,10 @@ internal partial class Module1
 	/// Characters that are not lowercase letters come back unchanged.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern ushort towupper(ushort p0);
 
 	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, char* p3, uint p4, uint p5, void* p6, uint p7);
 
@@ -775,33 +661,27 @@ internal partial class Module1
 	/// call must not be matched.
 	/// </summary>
 	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoInitializeEx(void* p0, uint p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ej* ffw(std.ej* p0, char* p1, std.ej* p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool ffz(std.ej* p0, std.ej* p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int wcscmp(ushort* p0, ushort* p1);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetElement(tagSAFEARRAY* p0, int* p1, void* p2);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetUBound(tagSAFEARRAY* p0, uint p1, int* p2);
 
@@ -810,12 +690,10 @@ internal partial class Module1
 	/// that is 5. An empty vector reports UBound as LBound - 1, for example -1 with LBound 0.
 	/// </summary>
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SafeArrayGetLBound(tagSAFEARRAY* p0, uint p1, int* p2);
 
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int UnregisterDeviceNotification(void* p0);
 
@@ -825,7 +703,6 @@ internal partial class Module1
 	/// window is destroyed.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* RegisterDeviceNotificationW(void* p0, void* p1, uint p2);
 
@@ -834,7 +711,6 @@ internal partial class Module1
 	/// thread, and DestroyWindow must also be called there.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe HWND__* CreateWindowExW(uint p0, char* p1, char* p2, uint p3, int p4, int p5, int p6, int p7, HWND__* p8, HMENU__* p9, HINSTANCE__* p10, void* p11);
 
@@ -843,12 +719,10 @@ internal partial class Module1
 	/// ERROR_CLASS_ALREADY_EXISTS. The class must exist before CreateWindowExW names it.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ushort RegisterClassW(tagWNDCLASSW* p0);
 
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiDestroyDeviceInfoList(void* p0);
 
@@ -857,7 +731,6 @@ internal partial class Module1
 	/// ERROR_INSUFFICIENT_BUFFER and p6 receives the bytes needed.
 	/// </summary>
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDeviceRegistryPropertyW(void* p0, _SP_DEVINFO_DATA* p1, uint p2, uint* p3, byte* p4, uint p5, uint* p6);
 
@@ -865,7 +738,6 @@ internal partial class Module1
 	/// p7 is a flags value that must be 0.
 	/// </summary>
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDevicePropertyW(void* p0, _SP_DEVINFO_DATA* p1, _DEVPROPKEY* p2, uint* p3, byte* p4, uint p5, uint* p6, uint p7);
 
@@ -873,7 +745,6 @@ internal partial class Module1
 	/// p3 and p4 count wide characters, not bytes, including the terminator.
 	/// </summary>
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiGetDeviceInstanceIdW(void* p0, _SP_DEVINFO_DATA* p1, char* p2, uint p3, uint* p4);
 
@@ -883,7 +754,6 @@ internal partial class Module1
 	/// and the last error is ERROR_NO_MORE_ITEMS.
 	/// </summary>
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int SetupDiEnumDeviceInfo(void* p0, uint p1, _SP_DEVINFO_DATA* p2);
 
@@ -892,7 +762,6 @@ internal partial class Module1
 	/// SetupDiDestroyDeviceInfoList, not CloseHandle.
 	/// </summary>
 	[DllImport("setupapi", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* SetupDiGetClassDevsW(_GUID* p0, char* p1, HWND__* p2, uint p3);
 
@@ -902,7 +771,6 @@ internal partial class Module1
 	/// expected.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long DefWindowProcW(HWND__* p0, uint p1, ulong p2, long p3);
 
@@ -911,17 +779,14 @@ internal partial class Module1
 	/// earlier messages are dispatched.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void PostQuitMessage(int p0);
 
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int DestroyWindow(HWND__* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.ds* fga(std.ds* p0, std.ej* p1);
 
@@ -930,17 +795,14 @@ internal partial class Module1
 	/// allocation failed.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* _wcsdup(ushort* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* ffx(std.dj* p0, std.dj* p1, std.dj* p2);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern float powf(float p0, float p1);
 
@@ -949,17 +811,14 @@ internal partial class Module1
 	/// also gives NaN.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern float logf(float p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double sqrt(double p0);
 
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int TranslateMessage(tagMSG* p0);
 
@@ -968,12 +827,10 @@ internal partial class Module1
 	/// built only on it spins unless it also sleeps or waits.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int PeekMessageW(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* gby(char* p0, char* p1);
 
@@ -982,7 +839,6 @@ internal partial class Module1
 	/// failed open. Each valid handle needs one CloseHandle.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* CreateFileW(char* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
 
@@ -992,7 +848,6 @@ internal partial class Module1
 	/// terminator.
 	/// </summary>
 	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
 
@@ -1001,7 +856,6 @@ internal partial class Module1
 	/// return a BOOL, and their error is not the last error.
 	/// </summary>
 	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
 
@@ -1009,12 +863,10 @@ internal partial class Module1
 	/// Each key opened by RegOpenKeyExW needs exactly one RegCloseKey.
 	/// </summary>
 	[DllImport("advapi32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int RegCloseKey(HKEY__* p0);
 
 	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void CoUninitialize();
 
@@ -1023,7 +875,6 @@ internal partial class Module1
 	/// notices pile up in the queue.
 	/// </summary>
 	[DllImport("user32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe long DispatchMessageW(tagMSG* p0);
 
@@ -1032,7 +883,6 @@ internal partial class Module1
 	/// S_FALSE.
 	/// </summary>
 	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoInitialize(void* p0);
 
@@ -1041,12 +891,10 @@ internal partial class Module1
 	/// once.
 	/// </summary>
 	[DllImport("ole32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int CloseHandle(void* p0);
 
@@ -1054,7 +902,6 @@ internal partial class Module1
 	/// Delete only when no thread owns the section or waits on it.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
@@ -1063,12 +910,10 @@ internal partial class Module1
 	/// afterwards. A section kept in a static field depends on FixedAddressValueType for this.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
@@ -1077,12 +922,10 @@ internal partial class Module1
 	/// Leave on the same thread, and the owner must leave as many times as it entered.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetLastError();
 
@@ -1091,7 +934,6 @@ internal partial class Module1
 	/// terminator.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* wcscat(ushort* p0, ushort* p1);
 
@@ -1100,7 +942,6 @@ internal partial class Module1
 	/// characters.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* wcscpy(ushort* p0, ushort* p1);
 
@@ -1109,7 +950,6 @@ internal partial class Module1
 	/// gives 4. When p5 is 0 nothing is written and the return is the buffer size needed in bytes.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
@@ -1118,7 +958,6 @@ internal partial class Module1
 	/// returns the size needed in wide characters rather than bytes.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
 
@@ -1127,7 +966,6 @@ internal partial class Module1
 	/// into the only pointer to that block loses it.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* realloc(void* p0, ulong p1);
 
@@ -1135,17 +973,14 @@ internal partial class Module1
 	/// A null return means success. On failure the handle passed in is returned.
 	/// </summary>
 	[DllImport("kernel32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* LocalFree(void* p0);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int VariantClear(tagVARIANT* p0);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
 
@@ -1154,12 +989,10 @@ internal partial class Module1
 	/// when done, so owned strings and interfaces are released.
 	/// </summary>
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void VariantInit(tagVARIANT* p0);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void SysFreeString(char* p0);
 
@@ -1168,12 +1001,10 @@ internal partial class Module1
 	/// SysStringByteLen. Free BSTRs only with SysFreeString.
 	/// </summary>
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint SysStringLen(char* p0);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint SysStringByteLen(char* p0);
 
@@ -1182,16 +1013,14 @@ internal partial class Module1
 	/// terminator is added after those bytes.
 	/// </summary>
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
 
 	[DllImport("oleaut32", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* SysAllocString(char* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _com_issue_error(int p0);
 
@@ -1200,7 +1029,6 @@ internal partial class Module1
 	/// 4 fills four characters and no zero, so the caller must terminate the buffer itself.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* wcsncpy(char* p0, char* p1, ulong p2);
 
@@ -1209,67 +1037,54 @@ internal partial class Module1
 	/// process.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _invalid_parameter_noinfo();
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* fgb(ulong p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxQueryExceptionSize();
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxDetectRethrow(void* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* @new(ulong p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0, std.exception* p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgd(std.exception* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.exception* fgc(std.exception* p0, sbyte** p1);
 
@@ -1277,7 +1092,6 @@ internal partial class Module1
 	/// p0's fill value is cut to one byte: a fill of 0x1FF writes bytes of 0xFF.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memset(void* p0, int p1, ulong p2);
 
@@ -1285,7 +1099,6 @@ internal partial class Module1
 	/// The result is the byte count before the terminator; an empty string gives 0.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong strlen(sbyte* p0);
 
@@ -1293,17 +1106,14 @@ internal partial class Module1
 	/// Counts wide characters, not bytes: "ab" gives 2 and takes 6 bytes with its terminator.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong wcslen(ushort* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fge(void* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void delete(void* p0);
 
@@ -1311,48 +1121,39 @@ internal partial class Module1
 	/// The ranges must not overlap; memmove_s handles overlap.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memcpy(void* p0, void* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1, sbyte* p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, sbyte* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgf(std.dj* p0, sbyte p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* fgg(std.dj* p0, ulong p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgh(std.dj* p0, ulong p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe bool fgi(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dt* fgj(std.dt* p0, std.dj* p1, sbyte p2);
 
@@ -1361,12 +1162,10 @@ internal partial class Module1
 	/// rejected with a nonzero return, and overlapping ranges are allowed.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int memmove_s(void* p0, ulong p1, void* p2, ulong p3);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgk(std.dj* p0, std.dj* p1);
 
@@ -1374,7 +1173,6 @@ internal partial class Module1
 	/// Searching for 0 returns a pointer to the terminator, never null.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* strchr(sbyte* p0, int p1);
 
@@ -1382,140 +1180,114 @@ internal partial class Module1
 	/// Only the sign of the result is meaningful, not whether it equals -1 or 1.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* malloc(ulong p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void free(void* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fgl(std.ios_base* p0, int p1);
 
-	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcp90", EntryPoint="fgl_2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int fgl(std.ios_base* p0, int p1, int p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void fgm(std.fx* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fdp(std.dj* p0, ulong p1, sbyte p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe ulong fgn(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fev(std.dr* p0, int p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.fx* fgo(std.fx* p0, int p1, int p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dj* fgp(std.fx* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte ffk(std.ev* p0, sbyte p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.dr* fgq(std.dr* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.vh* fgr(std.vh* p0, long p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _getFiberPtrId();
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _amsg_exit(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void __security_init_cookie();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgs(string p0, Exception p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgs(string p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgt();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgu(Exception p0, Exception p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgv(EventHandler p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _cexit();
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.locale.facet* fgx(std.locale.facet* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgy(int p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void fgz(int p0);
 
@@ -1523,7 +1295,6 @@ internal partial class Module1
 	/// abort ends the process without running handlers registered to run at exit.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void abort();
 
@@ -1532,17 +1303,14 @@ internal partial class Module1
 	/// stored values with _encoded_null() rather than with null.
 	/// </summary>
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encode_pointer(void* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _decode_pointer(void* p0);
 
 	[DllImport("msvcrt", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encoded_null();
 }
