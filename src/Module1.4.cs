@@ -1028,14 +1028,14 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// In-order successor: the leftmost node of the right subtree, else the first ancestor reached
-	/// from its left side. Past the largest node the climb ends on the head, i.e. end(); end()
-	/// itself stays put.
+	/// from its left side. Past the largest node the climb ends on the head, i.e. end().
 	/// </summary>
 	internal static unsafe std.ValueTree.const_iterator* TreeConstIteratorIncrement(std.ValueTree.const_iterator* c)
 	{
 		std.ValueTreeNod._Node* ptr = c->_Ptr;
 		if (ptr->_Isnil != 0)
 		{
+			// end() has no successor.
 		}
 		else if (*NodeIsNil(*NodeRight(ptr)) == 0)
 		{
