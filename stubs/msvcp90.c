@@ -11,8 +11,12 @@
  * the links together with the contents. A string built elsewhere with a NULL link is handled too.
  * Heap blocks come from malloc, like everything the msvcrt stand-in allocates.
  *
- * Where a hidden name has several overloads that the code calls, src/Module1.cs gives the k-th
- * declaration (k > 1) the entry point NAME_k; the first called one keeps the plain name. */
+ * Entry points: where src/ calls more than one overload of a hidden name, src/Module1.cs gives
+ * each called overload after the first called one the entry point NAME_k (k: its place among
+ * that name's declarations), and the first called one keeps the plain name. So a plain name here
+ * is the lowest-declared overload that src/ calls: fdp is the copy constructor (fdp's third
+ * declaration, the only one called), fdr assigns a C string (its second), fea builds from a C
+ * string (its second); fgl and fgl_2 are setf's two forms. */
 #include <stddef.h>
 #include <stdlib.h>
 #include <string.h>
@@ -114,51 +118,13 @@ static void destroy(struct bstr *s, size_t es)
 	set_size(s, es, 0);
 }
 
-static size_t u16len(const wch *p)
-{
-	size_t n = 0;
-	while (p[n])
-		n++;
-	return n;
-}
-
 /* ---- std::string (std.dj) ---- */
 
-/* fdp: the constructors. */
-struct bstr *fdp(struct bstr *s) /* string() */
-{
-	init(s, 1);
-	return s;
-}
-
-struct bstr *fdp_2(struct bstr *s, const char *p) /* string(const char *) */
-{
-	init(s, 1);
-	assign(s, 1, p, strlen(p));
-	return s;
-}
-
-struct bstr *fdp_3(struct bstr *s, struct bstr *other) /* string(const string &) */
+/* fdp: string(const string &), the copy constructor. */
+struct bstr *fdp(struct bstr *s, struct bstr *other)
 {
 	init(s, 1);
 	assign(s, 1, data(other, 1), other->size);
-	return s;
-}
-
-struct bstr *fdp_4(struct bstr *s, const char *first, const char *last) /* string(first, last) */
-{
-	init(s, 1);
-	assign(s, 1, first, (size_t)(last - first));
-	return s;
-}
-
-struct bstr *fdp_5(struct bstr *s, size_t n, char c) /* string(n, c) */
-{
-	init(s, 1);
-	if (reserve(s, 1, n)) {
-		memset(data(s, 1), c, n);
-		set_size(s, 1, n);
-	}
 	return s;
 }
 
@@ -168,28 +134,17 @@ void fdq(struct bstr *s)
 	destroy(s, 1);
 }
 
-/* fdr: operator=; the C-string form is the one called first. */
+/* fdr: operator=(const char *) */
 struct bstr *fdr(struct bstr *s, const char *p)
 {
 	assign(s, 1, p, strlen(p));
 	return s;
 }
 
-struct bstr *fdr_2(struct bstr *s, const char *p)
-{
-	return fdr(s, p);
-}
-
 /* fdv: c_str() */
 const char *fdv(struct bstr *s)
 {
 	return data(s, 1);
-}
-
-/* fdw: size() */
-size_t fdw(struct bstr *s)
-{
-	return s->size;
 }
 
 /* fgk: swap(string &) - contents and aux links change places, so each link still names the
@@ -209,25 +164,14 @@ void fgk(struct bstr *a, struct bstr *b)
 
 /* ---- std::wstring (std.ej) ---- */
 
-/* fea: the constructors. */
-struct bstr *fea(struct bstr *s, const wch *p, size_t n) /* wstring(const wchar_t *, size_t) */
+/* fea: wstring(const wchar_t *) */
+struct bstr *fea(struct bstr *s, const wch *p)
 {
+	size_t n = 0;
+	while (p[n])
+		n++;
 	init(s, 2);
 	assign(s, 2, p, n);
-	return s;
-}
-
-struct bstr *fea_2(struct bstr *s, const wch *p) /* wstring(const wchar_t *) */
-{
-	init(s, 2);
-	assign(s, 2, p, u16len(p));
-	return s;
-}
-
-struct bstr *fea_3(struct bstr *s, struct bstr *other) /* wstring(const wstring &) */
-{
-	init(s, 2);
-	assign(s, 2, data(other, 2), other->size);
 	return s;
 }
 
@@ -250,12 +194,6 @@ size_t fek(struct bstr *s)
 }
 
 /* ---- std::ios_base format flags ---- */
-
-/* fdn: flags() */
-int fdn(struct ios_base *io)
-{
-	return io->fmtfl;
-}
 
 /* fgl: setf(flags) ORs them in; returns the flags as they were. */
 int fgl(struct ios_base *io, int flags)

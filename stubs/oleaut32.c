@@ -1,4 +1,5 @@
-/* Stands in for oleaut32.dll in what src/ calls of it: BSTR strings and VARIANT copies.
+/* Stands in for oleaut32.dll in what src/ calls of it: BSTR strings (SysAllocStringByteLen,
+ * SysStringByteLen, SysFreeString) and VARIANT copies (VariantInit, VariantCopy).
  *
  * A BSTR is a pointer to UTF-16 characters that follow a 4-byte count of their bytes and are
  * followed by a zero unit; the block (count + characters + terminator) comes from malloc. A NULL
@@ -7,7 +8,8 @@
  * A VARIANT (24 bytes, src/Win32.cs tagVARIANT) holds its type tag vt @0 and the value @8. Copies
  * are deep for a BSTR (VT_BSTR, 8), whose string is duplicated, and take a reference to an
  * interface pointer (VT_UNKNOWN 13, VT_DISPATCH 9) through its AddRef; every other value is copied
- * as it is. Clearing frees the BSTR or releases the interface. */
+ * as it is. The copy first clears its destination: it frees the BSTR there or releases the
+ * interface. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -35,16 +37,6 @@ static wch *alloc_bstr(const void *src, uint32_t len)
 	return (wch *)(block + sizeof len);
 }
 
-wch *SysAllocString(const wch *s)
-{
-	if (s == NULL)
-		return NULL;
-	uint32_t n = 0;
-	while (s[n])
-		n++;
-	return alloc_bstr(s, n * sizeof(wch));
-}
-
 /* len counts bytes; a NULL source leaves them uninitialised. */
 wch *SysAllocStringByteLen(const char *src, unsigned int len)
 {
@@ -54,11 +46,6 @@ wch *SysAllocStringByteLen(const char *src, unsigned int len)
 unsigned int SysStringByteLen(const wch *b)
 {
 	return b == NULL ? 0 : ((const uint32_t *)b)[-1];
-}
-
-unsigned int SysStringLen(const wch *b)
-{
-	return SysStringByteLen(b) / sizeof(wch);
 }
 
 void SysFreeString(wch *b)
@@ -95,14 +82,14 @@ void VariantInit(struct variant *v)
 	v->vt = VT_EMPTY;
 }
 
-int VariantClear(struct variant *v)
+/* VariantClear's work, done by VariantCopy on its destination. */
+static void clear(struct variant *v)
 {
 	if (v->vt == VT_BSTR)
 		SysFreeString(v->v.bstrval);
 	else if (is_interface(v->vt))
 		interface_call(v->v.punkval, 2);
 	v->vt = VT_EMPTY;
-	return S_OK;
 }
 
 /* Clears dst, then makes it a copy of src. */
@@ -110,7 +97,7 @@ int VariantCopy(struct variant *dst, const struct variant *src)
 {
 	if (dst == src)
 		return S_OK;
-	VariantClear(dst);
+	clear(dst);
 	if (src->vt == VT_BSTR && src->v.bstrval != NULL) {
 		wch *copy = alloc_bstr(src->v.bstrval, SysStringByteLen(src->v.bstrval));
 		if (copy == NULL)

@@ -1,10 +1,9 @@
 /* Stands in for user32.dll in what src/ calls of it, window classes and messages, as far as they
  * reach a window procedure: RegisterClassW keeps a class name with its procedure, CreateWindowExW
  * makes a window bound to its class's procedure, SendMessageW and DispatchMessageW call that
- * procedure with the message and return what it returns, DestroyWindow sends WM_DESTROY and ends
- * the window, DefWindowProcW is the default handling (nothing to do here: it returns 0).
- * There is no screen: windows have no size, position or parent, and CreateWindowExW does not send
- * the creation messages (WM_NCCREATE, WM_CREATE).
+ * procedure with the message and return what it returns. There is no screen: windows have no
+ * size, position or parent, and CreateWindowExW sends no creation messages (WM_NCCREATE,
+ * WM_CREATE). Windows live until the process ends (DestroyWindow is not called).
  *
  * Errors: where Windows sets its last-error code these set errno to it; the imports have
  * SetLastError=true, so Marshal.GetLastPInvokeError() returns it. */
@@ -14,7 +13,6 @@
 #include <stdlib.h>
 #include <string.h>
 
-#define WM_DESTROY 0x0002
 #define ERROR_INVALID_PARAMETER 87
 #define ERROR_INVALID_WINDOW_HANDLE 1400
 #define ERROR_CANNOT_FIND_WND_CLASS 1407
@@ -163,30 +161,4 @@ long long DispatchMessageW(const struct msg *m)
 {
 	wndproc proc = proc_of(m->hwnd);
 	return proc != NULL ? proc(m->hwnd, m->message, m->wparam, m->lparam) : 0;
-}
-
-long long DefWindowProcW(void *hwnd, unsigned int msg, unsigned long long wparam, long long lparam)
-{
-	(void)hwnd, (void)msg, (void)wparam, (void)lparam;
-	return 0;
-}
-
-/* Sends WM_DESTROY, then ends the window: its handle reaches no procedure any more. */
-int DestroyWindow(void *hwnd)
-{
-	wndproc proc = proc_of(hwnd);
-	if (proc == NULL)
-		return 0;
-	proc(hwnd, WM_DESTROY, 0, 0);
-	pthread_mutex_lock(&lock);
-	for (struct window **p = &windows; *p != NULL; p = &(*p)->next) {
-		if (*p == hwnd) {
-			struct window *w = *p;
-			*p = w->next;
-			free(w);
-			break;
-		}
-	}
-	pthread_mutex_unlock(&lock);
-	return 1;
 }
