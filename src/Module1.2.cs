@@ -656,9 +656,10 @@ internal partial class Module1
 		}
 		num4 = val;
 		char* ptr = (char*)fgb(num4);
-		// Only num2 chars are converted, and nothing here writes the terminator into the extra
-		// slot.
+		// Only num2 chars are converted, as the length excludes the terminator: the extra slot
+		// takes it.
 		MultiByteToWideChar(0u, 0u, (sbyte*)buffer, (int)num, (ushort*)ptr, (int)num2);
+		ptr[num2] = '\0';
 		char* ptr2 = ptr;
 		result = ptr2;
 		return result;

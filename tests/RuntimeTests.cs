@@ -51,6 +51,11 @@ public unsafe class RuntimeTests
 		// Short and long: the long one leaves the inline buffer for the heap.
 		foreach (string s in new[] { "caf\u00e9", "longer than the fifteen inline chars" })
 		{
+			// A freed block of the same size full of 'A's is what the allocator hands back next,
+			// so a missing terminator shows.
+			byte* dirty = (byte*)Module1.fgb((ulong)(s.Length + 1) * 2);
+			new Span<byte>(dirty, (s.Length + 1) * 2).Fill(0x41);
+			Module1.fge(dirty);
 			char* wide = Module1.chr2wch(C(s));
 			Assert.Equal(s, W(wide));
 			Module1.Wchar_tToString(&text, wide);
