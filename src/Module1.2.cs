@@ -457,7 +457,7 @@ internal partial class Module1
 		if (other->Name != null)
 		{
 			std.ej name;
-			fea(&name, other->Name);
+			fea(&name, other->Name, wcslen((ushort*)other->Name));
 			DeviceInfoCopyString(c, (char**)c, &name);
 			feb(&name);
 		}
