@@ -15,8 +15,8 @@
  * each called overload after the first called one the entry point NAME_k (k: its place among
  * that name's declarations), and the first called one keeps the plain name. So a plain name here
  * is the lowest-declared overload that src/ calls: fdp is the copy constructor (fdp's third
- * declaration, the only one called), fdr assigns a C string (its second), fea builds from a C
- * string (its second); fgl and fgl_2 are setf's two forms. */
+ * declaration, the only one called), fdr assigns a C string (its second), fea builds from a
+ * pointer and a length (its first); fgl and fgl_2 are setf's two forms. */
 #include <stddef.h>
 #include <stdlib.h>
 #include <string.h>
@@ -164,12 +164,9 @@ void fgk(struct bstr *a, struct bstr *b)
 
 /* ---- std::wstring (std.ej) ---- */
 
-/* fea: wstring(const wchar_t *) */
-struct bstr *fea(struct bstr *s, const wch *p)
+/* fea: wstring(const wchar_t *, size_type): the first n units of p. */
+struct bstr *fea(struct bstr *s, const wch *p, size_t n)
 {
-	size_t n = 0;
-	while (p[n])
-		n++;
 	init(s, 2);
 	assign(s, 2, p, n);
 	return s;

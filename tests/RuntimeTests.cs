@@ -32,11 +32,11 @@ public unsafe class RuntimeTests
 		}
 	}
 
-	/// <summary>A wstring of s, built by the msvcp90 constructor from a C string.</summary>
+	/// <summary>A wstring of s, built by the msvcp90 constructor from a pointer and a length.</summary>
 	static std.ej WString(string s)
 	{
 		std.ej result;
-		Module1.fea(&result, Wide(s));
+		Module1.fea(&result, Wide(s), (ulong)s.Length);
 		return result;
 	}
 
