@@ -2,8 +2,8 @@
    of one-byte cells: the bridge's own registers, the registers of each I2C slave behind it, and
    the data of each custom command. A write stores, a read returns what was stored (0 before any
    write); multi-byte accesses cover consecutive cells, little-endian for bridge registers and
-   custom commands, in bus order for I2C. etLib2_Init opens the bridge as freshly powered: every
-   cell reads 0 again. Only what the camera code calls. */
+   custom commands, in bus order for I2C. The cells last as long as the process, as a camera
+   keeps its registers while the bridge is opened again. Only what the camera code calls. */
 #include <stdlib.h>
 
 enum { KIND_REG, KIND_I2C, KIND_CMD };
@@ -69,7 +69,6 @@ static unsigned index_of(const unsigned char *idx, unsigned idxlen)
 
 int etLib2_Init(void)
 {
-	ncells = 0;
 	return 1;
 }
 

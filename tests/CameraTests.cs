@@ -18,8 +18,8 @@ public unsafe class CameraTests
 		NativeSetEnv("LIBUSBK_DEVICES", list, 1);
 	}
 
-	// Selects camera idx of list as a user does, from cleared statics; Init reopens the bridge,
-	// whose registers then all read 0.
+	// Selects camera idx of list as a user does, from cleared statics. The stand-in's registers
+	// keep what earlier tests wrote.
 	static void Select(string list, int idx)
 	{
 		Devices(list);
@@ -124,10 +124,12 @@ public unsafe class CameraTests
 	{
 		Select("abcd:09d0", 0);
 		Module1.WriteToFLC(0, 131u, 3u);
+		Module1.WriteToFLC(0, 18u, 7u);
+		Module1.WriteToFLC(0, 3u, 7u);
 		Module1.SetEFLC(0, 1, 20);
 		Module1.SetEFLC(0, 0, 20);
-		Assert.Equal(0u, Module1.ReadFromPIC(0, 18u));
-		Assert.Equal(0u, Module1.ReadFromPIC(0, 3u));
+		Assert.Equal(7u, Module1.ReadFromPIC(0, 18u));
+		Assert.Equal(7u, Module1.ReadFromPIC(0, 3u));
 	}
 
 	[Fact]
@@ -161,6 +163,7 @@ public unsafe class CameraTests
 		Select("abcd:0870", 0);
 		// A product outside the ranges writes and reads nothing, even when nCurrPid is one in them.
 		Module1.nPid = 0x9b0;
+		Module1.WriteTo88x(0, 257u, 0u);
 		Module1.SetAWBG(0, 128);
 		Assert.Equal(0u, Module1.ReadFrom88x(0, 257u));
 		Assert.Equal(0, Module1.GetAWBG(0));
@@ -182,6 +185,7 @@ public unsafe class CameraTests
 		foreach (string pid in new[] { "08a0", "09ef" })
 		{
 			Select("abcd:" + pid, 0);
+			Module1.WriteTo88x(0, 24u, 0u);
 			Module1.SetGain(0, 77);
 			Assert.Equal(77, Module1.GetVideoProcAmp(9));
 			Assert.Equal(77, Module1.GetGain(0));
