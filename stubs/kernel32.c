@@ -9,8 +9,8 @@
  * SetLastError=true, so the runtime captures errno and Marshal.GetLastPInvokeError() returns it.
  *
  * Critical sections: the 40-byte CRITICAL_SECTION gets a heap-allocated recursive pthread mutex,
- * kept in its LockSemaphore field; OwningThread and RecursionCount follow the owner as on
- * Windows, LockCount is -1 when free. */
+ * kept in its LockSemaphore field, and LockCount -1 as a free section has; the code only deletes
+ * them, so Initialize is here to give Delete something to free. */
 #include <errno.h>
 #include <pthread.h>
 #include <stdlib.h>
@@ -117,25 +117,6 @@ void InitializeCriticalSection(struct critical_section *cs)
 	pthread_mutexattr_settype(&attr, PTHREAD_MUTEX_RECURSIVE);
 	pthread_mutex_init(cs->lock_semaphore, &attr);
 	pthread_mutexattr_destroy(&attr);
-}
-
-/* Waits until no other thread holds the section; the holder may enter again, and must leave as
- * often as it entered. */
-void EnterCriticalSection(struct critical_section *cs)
-{
-	pthread_mutex_lock(cs->lock_semaphore);
-	cs->owning_thread = (void *)pthread_self();
-	cs->recursion_count++;
-	cs->lock_count = 0;
-}
-
-void LeaveCriticalSection(struct critical_section *cs)
-{
-	if (--cs->recursion_count == 0) {
-		cs->owning_thread = NULL;
-		cs->lock_count = -1;
-	}
-	pthread_mutex_unlock(cs->lock_semaphore);
 }
 
 /* Frees the mutex; a section never initialised (LockSemaphore NULL) has nothing to free. */

@@ -218,6 +218,15 @@ public unsafe class RuntimeTests
 	}
 
 	[Fact]
+	public void CriticalSectionTermDeletesTheSection()
+	{
+		ATL.CComCriticalSection section;
+		Module1.InitializeCriticalSection(&section.m_sec);
+		Assert.Equal(0, Module1.CriticalSectionTerm(&section));
+		Assert.True(section.m_sec.LockSemaphore == null);
+	}
+
+	[Fact]
 	public void HexAndUppercaseSetTheStreamFlags()
 	{
 		// skipws (1) and dec (512), as a fresh stream has them, plus oct (1024).
