@@ -452,20 +452,10 @@ internal partial class Module1
 
 	internal static unsafe void dnj(DeviceInfo* c, DeviceInfo* other)
 	{
-		// The name is owned by each DeviceInfo, so it is duplicated through a temporary wstring
-		// (DeviceInfoCopyString takes one); a missing name stays missing.
-		if (other->Name != null)
-		{
-			std.ej name;
-			fea(&name, other->Name, wcslen((ushort*)other->Name));
-			DeviceInfoCopyString(c, (char**)c, &name);
-			feb(&name);
-		}
-		else
-		{
-			fge(*(void**)c);
-			*(long*)c = 0L;
-		}
+		// The name is owned by each DeviceInfo: the old one is released and the other's duplicated
+		// (a missing name stays missing).
+		fge((void*)c->Name);
+		c->Name = DuplicateWString(other->Name);
 		// The 24 bytes after the name are plain values and are copied as they are.
 		*(long*)((byte*)c + 8) = *(long*)((byte*)other + 8);
 		*(long*)((byte*)c + 16) = *(long*)((byte*)other + 16);

@@ -15,8 +15,9 @@
  * each called overload after the first called one the entry point NAME_k (k: its place among
  * that name's declarations), and the first called one keeps the plain name. So a plain name here
  * is the lowest-declared overload that src/ calls: fdp is the copy constructor (fdp's third
- * declaration, the only one called), fdr assigns a C string (its second), fea builds from a
- * pointer and a length (its first); fgl and fgl_2 are setf's two forms. */
+ * declaration, the only one called), fdr assigns a C string (its second); fgl and fgl_2 are
+ * setf's two forms. fea (its first declaration: from a pointer and a length) is how a caller
+ * makes the wstrings that CompareStrings and DeviceInfoSetName take. */
 #include <stddef.h>
 #include <stdlib.h>
 #include <string.h>
