@@ -174,7 +174,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Names, string values and comments are copied into malloc blocks, so free releases them all.
+	/// Names, string values and comments are copied into malloc blocks, so free releases them all;
+	/// string values and comments go back through the value allocator's release (ejv).
 	/// </summary>
 	private static unsafe sbyte* DuplicateStringValue(sbyte* value)
 	{
@@ -652,7 +653,7 @@ internal unsafe partial class Module1
 		case Json.ValueType.stringValue:
 			if (c->allocated_ != 0)
 			{
-				free((void*)c->string_);
+				ejv(*ejx(), c->string_);
 			}
 			break;
 		case Json.ValueType.arrayValue:
@@ -664,10 +665,7 @@ internal unsafe partial class Module1
 		{
 			for (int placement = 0; placement < (int)Json.CommentPlacement.numberOfCommentPlacement; placement++)
 			{
-				if (c->comments_[placement].comment_ != null)
-				{
-					free((void*)c->comments_[placement].comment_);
-				}
+				ejv(*ejx(), c->comments_[placement].comment_);
 			}
 			delete((void*)c->comments_);
 		}
@@ -796,10 +794,7 @@ internal unsafe partial class Module1
 			}
 		}
 		Json.Value.CommentInfo* info = &c->comments_[(int)placement];
-		if (info->comment_ != null)
-		{
-			free((void*)info->comment_);
-		}
+		ejv(*ejx(), info->comment_);
 		info->comment_ = DuplicateStringValue(comment);
 	}
 
