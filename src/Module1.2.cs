@@ -261,10 +261,7 @@ internal partial class Module1
 		{
 			((delegate* unmanaged<IUnknown*, uint>)result->lpVtbl[1])(result);
 		}
-		if (c->p != null)
-		{
-			((delegate* unmanaged<IUnknown*, uint>)c->p->lpVtbl[2])(c->p);
-		}
+		dsv((ATL.gd*)c);
 		c->p = result;
 		return result;
 	}
