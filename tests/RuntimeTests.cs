@@ -157,6 +157,38 @@ public unsafe class RuntimeTests
 		Module1.SysFreeString(src.m_str);
 	}
 
+	static uint references;
+
+	[UnmanagedCallersOnly]
+	static uint AddRef(IUnknown* p) => ++references;
+
+	[UnmanagedCallersOnly]
+	static uint Release(IUnknown* p) => --references;
+
+	[Fact]
+	public void ComPointersCountTheirReferencesAndHandlesMove()
+	{
+		void** vtbl = stackalloc void*[3];
+		vtbl[1] = (delegate* unmanaged<IUnknown*, uint>)&AddRef;
+		vtbl[2] = (delegate* unmanaged<IUnknown*, uint>)&Release;
+		IUnknown unknown = new IUnknown { lpVtbl = vtbl };
+		references = 1;
+		ATL.eb held;
+		Module1.ComPtrInit(&held, &unknown);
+		ATL.dz copy = default;
+		Module1.ComPtrCopy(&copy, (ATL.dz*)&held);
+		Assert.Equal(3u, references);
+		// Assigning the pointer it already holds keeps the count.
+		Module1.ComPtrCopy(&copy, &copy);
+		Assert.Equal(3u, references);
+		Module1.ComPtrDestroy((ATL.eb*)&copy);
+		Module1.ComPtrDestroy(&held);
+		Assert.Equal(1u, references);
+		ATL.CHandle from = new ATL.CHandle { m_h = (void*)42 }, to;
+		Module1.HandleCopy(&to, &from);
+		Assert.True(to.m_h == (void*)42 && from.m_h == null);
+	}
+
 	[Fact]
 	public void VariantCopiesABstrDeeply()
 	{
