@@ -26,10 +26,10 @@ internal partial class Module1
 	internal static unsafe void ContainerBaseAuxSwap(std._Container_base_aux* c, std._Container_base_aux* _Right)
 	{
 		dyh((std._Aux_cont**)c, (std._Aux_cont**)_Right);
-		dyi(*(long*)c, *(long*)_Right);
+		AuxContSwap(*(long*)c, *(long*)_Right);
 	}
 
-	internal static unsafe void dyi(long _Left, long _Right)
+	internal static unsafe void AuxContSwap(long _Left, long _Right)
 	{
 		// The owned aux links were swapped just before (dyh); swapping what they hold makes each
 		// link point back at the container that now owns it, while iterators keep following their
@@ -136,7 +136,7 @@ internal partial class Module1
 	{
 		if (*(long*)c != 0L)
 		{
-			dkk(*(long*)c);
+			BstrDataAddRef(*(long*)c);
 		}
 	}
 
@@ -145,7 +145,7 @@ internal partial class Module1
 		if (*(long*)c != 0L)
 		{
 			// The pointer is cleared after release, so a second free does nothing.
-			dkl(*(long*)c);
+			BstrDataRelease(*(long*)c);
 			*(long*)c = 0L;
 		}
 	}
@@ -176,10 +176,10 @@ internal partial class Module1
 
 	internal static unsafe void BstrDataDestroy(_bstr_t.Data_t* c)
 	{
-		dkq(c);
+		BstrDataFree(c);
 	}
 
-	internal static unsafe uint dkk(long data)
+	internal static unsafe uint BstrDataAddRef(long data)
 	{
 		// Every _bstr_t that shares the Data_t holds one count; interlocked, as copies may live on
 		// other threads.
@@ -187,7 +187,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe uint dkl(long data)
+	internal static unsafe uint BstrDataRelease(long data)
 	{
 		uint result = System.Threading.Interlocked.Decrement(ref ((_bstr_t.Data_t*)data)->m_RefCount);
 		// The last holder deletes the Data_t together with both of its strings.
@@ -198,7 +198,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dkq(_bstr_t.Data_t* c)
+	internal static unsafe void BstrDataFree(_bstr_t.Data_t* c)
 	{
 		// The wide string is a BSTR; the narrow copy, made on demand, is plain heap memory.
 		if (c->m_wstr != null)
@@ -235,7 +235,7 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe ATL.dz* ComPtrCopy(ATL.dz* c, ATL.dz* lp)
 	{
-		dss((ATL.gc*)c, *(long*)(&lp[0u]));
+		ComPtrAssign((ATL.gc*)c, *(long*)(&lp[0u]));
 		return c;
 	}
 
@@ -248,10 +248,10 @@ internal partial class Module1
 
 	internal static unsafe void ComPtrDestroy(ATL.eb* c)
 	{
-		dsv((ATL.gd*)c);
+		ComPtrBaseDestroy((ATL.gd*)c);
 	}
 
-	internal static unsafe IUnknown* dss(ATL.gc* c, long lp)
+	internal static unsafe IUnknown* ComPtrAssign(ATL.gc* c, long lp)
 	{
 		IUnknown* result = (IUnknown*)lp;
 		// The new pointer is held before the old one is released, so assigning a pointer to the
@@ -261,12 +261,12 @@ internal partial class Module1
 		{
 			((delegate* unmanaged<IUnknown*, uint>)result->lpVtbl[1])(result);
 		}
-		dsv((ATL.gd*)c);
+		ComPtrBaseDestroy((ATL.gd*)c);
 		c->p = result;
 		return result;
 	}
 
-	internal static unsafe void dsv(ATL.gd* c)
+	internal static unsafe void ComPtrBaseDestroy(ATL.gd* c)
 	{
 		if (c->p != null)
 		{
@@ -274,7 +274,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe ATL.gd* duc(ATL.gd* c, IUnknown* lp)
+	internal static unsafe ATL.gd* ComPtrBaseInit(ATL.gd* c, IUnknown* lp)
 	{
 		// The smart pointer takes its own reference on what it is given.
 		c->p = lp;
@@ -294,7 +294,7 @@ internal partial class Module1
 		// E_OUTOFMEMORY.
 		if (!ComBstrIsNull(src) && ComBstrIsNull(c))
 		{
-			dky(-2147024882);
+			AtlThrow(-2147024882);
 		}
 		ATL.CComBSTR* result = c;
 		return result;
@@ -324,7 +324,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static void dky(int hr)
+	internal static void AtlThrow(int hr)
 	{
 		// ATL reports a failed HRESULT by throwing; here it surfaces as a COMException that
 		// carries the code.
@@ -335,7 +335,7 @@ internal partial class Module1
 	internal static unsafe ATL.CComVariant* ComVariantCopy(ATL.CComVariant* c, ATL.CComVariant* varSrc)
 	{
 		*(short*)c = 0;
-		dmo(c, (tagVARIANT*)varSrc);
+		ComVariantInternalCopy(c, (tagVARIANT*)varSrc);
 		return c;
 	}
 
@@ -345,7 +345,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dmo(ATL.CComVariant* c, tagVARIANT* pSrc)
+	internal static unsafe void ComVariantInternalCopy(ATL.CComVariant* c, tagVARIANT* pSrc)
 	{
 		int hr = ComVariantCopyFrom(c, pSrc);
 		// A failed copy leaves the variant holding the error instead: VT_ERROR (10) with the
@@ -387,7 +387,7 @@ internal partial class Module1
 
 	internal static double pow(double _X, int _Y)
 	{
-		double result = dyj(_X, _Y);
+		double result = DoublePowInt(_X, _Y);
 		return result;
 	}
 
@@ -405,7 +405,7 @@ internal partial class Module1
 
 	internal static float pow(float _X, int _Y)
 	{
-		float result = dyk(_X, _Y);
+		float result = FloatPowInt(_X, _Y);
 		return result;
 	}
 
@@ -441,13 +441,13 @@ internal partial class Module1
 		// Self-assignment skips the copy.
 		if ((nint)c != (nint)other)
 		{
-			dnj(c, other);
+			DeviceInfoCopyMembers(c, other);
 		}
 		DeviceInfo* result = c;
 		return result;
 	}
 
-	internal static unsafe void dnj(DeviceInfo* c, DeviceInfo* other)
+	internal static unsafe void DeviceInfoCopyMembers(DeviceInfo* c, DeviceInfo* other)
 	{
 		// The name is owned by each DeviceInfo: the old one is released and the other's duplicated
 		// (a missing name stays missing).
@@ -501,7 +501,7 @@ internal partial class Module1
 		// The old string is released before the new one is allocated, so dest never keeps its
 		// previous contents.
 		fge(*(void**)dest);
-		ulong num = fek(src) + 1uL;
+		ulong num = StdWStringSize(src) + 1uL;
 		ulong val;
 		if (num <= 9223372036854775807uL)
 		{
@@ -514,7 +514,7 @@ internal partial class Module1
 		}
 		char* ptr = (char*)fgb(val);
 		*(long*)dest = (long)ptr;
-		wcscpy((ushort*)(*(long*)dest), (ushort*)fei(src));
+		wcscpy((ushort*)(*(long*)dest), (ushort*)StdWStringCStr(src));
 	}
 
 	internal static int MakeAccessCode(int add, int lenIdx, int lenData)
@@ -1109,18 +1109,18 @@ internal partial class Module1
 		uint num;
 		char* ptr2 = wchar;
 		// Code page 1 (CP_OEMCP). Length -1 makes the count include the terminator. The temporary
-		// buffer is freed after fdr has used it.
+		// buffer is freed after StdStringAssign has used it.
 		num = (uint)WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, null, 0, null, null);
 		ptr = (sbyte*)fgb(num);
 		WideCharToMultiByte(1u, 0u, (ushort*)ptr2, -1, (sbyte*)ptr, (int)num, null, null);
-		fdr(szDst, ptr);
+		StdStringAssign(szDst, ptr);
 		fge((void*)ptr);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool CompareStrings(std.ej* wstr1, std.ej* wstr2)
 	{
-		int num = (wcscmp((ushort*)fei(wstr1), (ushort*)fei(wstr2)) == 0) ? 1 : 0;
+		int num = (wcscmp((ushort*)StdWStringCStr(wstr1), (ushort*)StdWStringCStr(wstr2)) == 0) ? 1 : 0;
 		bool result = (byte)num != 0;
 		return result;
 	}
@@ -1511,19 +1511,19 @@ internal partial class Module1
 
 	internal static unsafe void DestroyListBase(std.el* c)
 	{
-		dsq((std.fr*)c);
+		ValuePtrDequeDestroy((std.fr*)c);
 	}
 
 	internal static unsafe ATL.eb* ComPtrInit(ATL.eb* c, IUnknown* lp)
 	{
-		duc((ATL.gd*)c, lp);
+		ComPtrBaseInit((ATL.gd*)c, lp);
 		return c;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ContainerIsEmpty(std.gz* c)
 	{
-		int num = (dtg(c) == 0) ? 1 : 0;
+		int num = (DeviceInfoVectorSize(c) == 0) ? 1 : 0;
 		bool result = (byte)num != 0;
 		return result;
 	}
@@ -1536,7 +1536,7 @@ internal partial class Module1
 
 	internal static unsafe std.be* IteratorIncrement(std.be* c)
 	{
-		dvg((std.bf*)c);
+		DeviceInfoConstIteratorIncrement((std.bf*)c);
 		std.be* result = c;
 		return result;
 	}
@@ -1544,7 +1544,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.bf* c, std.bf* _Right)
 	{
-		int num = !dvh(c, _Right) ? 1 : 0;
+		int num = !DeviceInfoConstIteratorEquals(c, _Right) ? 1 : 0;
 		bool result = (byte)num != 0;
 		return result;
 	}
@@ -1561,17 +1561,17 @@ internal partial class Module1
 
 	internal static unsafe void ContainerDestroy3(std.hs* c)
 	{
-		duj((std.ik*)c);
+		WStringVectorDestroy((std.ik*)c);
 	}
 
 	internal static unsafe void ContainerDestroy4(std.hw* c)
 	{
-		dur((std.im*)c);
+		WStringPairVectorDestroy((std.im*)c);
 	}
 
 	internal static unsafe void ContainerDestroy5(std.ia* c)
 	{
-		dvc((std.io*)c);
+		DeviceInfoVectorDestroy((std.io*)c);
 	}
 
 	internal static unsafe void ContainerBaseDestroy1(std.ib* c)
@@ -1589,7 +1589,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal static unsafe void dsq(std.fr* c)
+	internal static unsafe void ValuePtrDequeDestroy(std.fr* c)
 	{
 		std.ir al;
 		std.iw almap;
@@ -1615,13 +1615,13 @@ internal partial class Module1
 		dvt(&alaux, c->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe ulong dtg(std.gz* c)
+	internal static unsafe ulong DeviceInfoVectorSize(std.gz* c)
 	{
 		ulong result = (c->_Myfirst == null) ? 0uL : (ulong)(c->_Mylast - c->_Myfirst);
 		return result;
 	}
 
-	internal static unsafe std.bf* dvg(std.bf* c)
+	internal static unsafe std.bf* DeviceInfoConstIteratorIncrement(std.bf* c)
 	{
 		c->_Myptr++;
 		std.bf* result = c;
@@ -1629,7 +1629,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool dvh(std.bf* c, std.bf* _Right)
+	internal static unsafe bool DeviceInfoConstIteratorEquals(std.bf* c, std.bf* _Right)
 	{
 		// Iterators of one vector are equal when they stand on the same element.
 		bool result = c->_Myptr == _Right->_Myptr;
@@ -1649,7 +1649,7 @@ internal partial class Module1
 		dvt(&alaux, c->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void duj(std.ik* c)
+	internal static unsafe void WStringVectorDestroy(std.ik* c)
 	{
 		std.ho al;
 		std.iq alaux;
@@ -1668,7 +1668,7 @@ internal partial class Module1
 		dvt(&alaux, c->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dur(std.im* c)
+	internal static unsafe void WStringPairVectorDestroy(std.im* c)
 	{
 		std.ht al;
 		std.iq alaux;
@@ -1686,7 +1686,7 @@ internal partial class Module1
 		dvt(&alaux, c->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dvc(std.io* c)
+	internal static unsafe void DeviceInfoVectorDestroy(std.io* c)
 	{
 		std.hx al;
 		std.iq alaux;

@@ -175,7 +175,8 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Names, string values and comments are copied into malloc blocks, so free releases them all;
-	/// string values and comments go back through the value allocator's release (ejv).
+	/// string values and comments go back through the value allocator's release
+	/// (DefaultValueAllocatorReleaseStringValue).
 	/// </summary>
 	private static unsafe sbyte* DuplicateStringValue(sbyte* value)
 	{
@@ -653,7 +654,7 @@ internal unsafe partial class Module1
 		case Json.ValueType.stringValue:
 			if (c->allocated_ != 0)
 			{
-				ejv(*ejx(), c->string_);
+				DefaultValueAllocatorReleaseStringValue(*GetValueAllocatorSlot(), c->string_);
 			}
 			break;
 		case Json.ValueType.arrayValue:
@@ -665,7 +666,7 @@ internal unsafe partial class Module1
 		{
 			for (int placement = 0; placement < (int)Json.CommentPlacement.numberOfCommentPlacement; placement++)
 			{
-				ejv(*ejx(), c->comments_[placement].comment_);
+				DefaultValueAllocatorReleaseStringValue(*GetValueAllocatorSlot(), c->comments_[placement].comment_);
 			}
 			delete((void*)c->comments_);
 		}
@@ -794,7 +795,7 @@ internal unsafe partial class Module1
 			}
 		}
 		Json.Value.CommentInfo* info = &c->comments_[(int)placement];
-		ejv(*ejx(), info->comment_);
+		DefaultValueAllocatorReleaseStringValue(*GetValueAllocatorSlot(), info->comment_);
 		info->comment_ = DuplicateStringValue(comment);
 	}
 
@@ -807,13 +808,13 @@ internal unsafe partial class Module1
 
 	internal static unsafe sbyte* StringCStr(std.StdString* c)
 	{
-		sbyte* result = fdv((std.dj*)c);
+		sbyte* result = StdStringCStr((std.dj*)c);
 		return result;
 	}
 
 	internal static unsafe sbyte* StaticStringCStr(Json.StaticString* c)
 	{
-		sbyte* result = ejj(c);
+		sbyte* result = StaticStringGetCString(c);
 		return result;
 	}
 
@@ -2540,12 +2541,12 @@ internal unsafe partial class Module1
 
 	internal static unsafe void StringDestructor(std.StdString* c)
 	{
-		fdq((std.dj*)c);
+		StdStringDestruct((std.dj*)c);
 	}
 
 	internal static unsafe void PathArgumentDestructor(Json.PathArgument* c)
 	{
-		ejk(c);
+		PathArgumentDestroyKey(c);
 	}
 
 	/// <summary>
@@ -2556,7 +2557,7 @@ internal unsafe partial class Module1
 		std.StdString* ptr = (std.StdString*)PlacementNew((ulong)sizeof(std.StdString), (void*)_Ptr);
 		if (ptr != null)
 		{
-			fdp((std.dj*)ptr, (std.dj*)_Val);
+			StdStringConstruct((std.dj*)ptr, (std.dj*)_Val);
 		}
 	}
 
@@ -2569,7 +2570,7 @@ internal unsafe partial class Module1
 		Json.PathArgument* ptr = (Json.PathArgument*)PlacementNew((ulong)sizeof(Json.PathArgument), (void*)_Ptr);
 		if (ptr != null)
 		{
-			fdp((std.dj*)(&ptr->key_), (std.dj*)(&_Val->key_));
+			StdStringConstruct((std.dj*)(&ptr->key_), (std.dj*)(&_Val->key_));
 			ptr->index_ = _Val->index_;
 			ptr->kind_ = _Val->kind_;
 		}
@@ -2608,7 +2609,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void StringSwap(std.StdString* _Left, std.StdString* _Right)
 	{
-		fgk((std.dj*)_Left, (std.dj*)_Right);
+		StdStringSwap((std.dj*)_Left, (std.dj*)_Right);
 	}
 
 	internal static unsafe std.ios_base* Hex(std.ios_base* _Iosbase)
@@ -2635,7 +2636,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe int SetFlags(std.ios_base* c, int _Newfmtflags, int _Mask)
 	{
-		int result = fgl(c, _Newfmtflags, _Mask);
+		int result = IosBaseSetFlags(c, _Newfmtflags, _Mask);
 		return result;
 	}
 
@@ -2644,7 +2645,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe int SetFlags(std.ios_base* c, int _Newfmtflags)
 	{
-		int result = fgl(c, _Newfmtflags);
+		int result = IosBaseSetFlags(c, _Newfmtflags);
 		return result;
 	}
 

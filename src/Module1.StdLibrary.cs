@@ -455,7 +455,7 @@ internal static unsafe void dyh(global::std._Aux_cont** _Left, global::std._Aux_
 /// plus one squaring per bit. Example: _X = 2, _Y = 5 (binary 101) gives 2 * 16 = 32. A negative _Y
 /// returns the reciprocal, so _Y = -2 with _X = 2 gives 0.25.
 /// </summary>
-internal static double dyj(double _X, int _Y)
+internal static double DoublePowInt(double _X, int _Y)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	// The magnitude is held unsigned so that negating int.MinValue still yields 2147483648 instead
@@ -508,7 +508,7 @@ internal static double dyj(double _X, int _Y)
 /// Single-precision version of the binary power above. Each product is formed in double and then
 /// narrowed to float, so only one rounding step happens per multiply.
 /// </summary>
-internal static float dyk(float _X, int _Y)
+internal static float FloatPowInt(float _X, int _Y)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	uint _Ux;
@@ -648,7 +648,7 @@ internal static unsafe void dzt(global::Json.Reader.ErrorInfo* _Ptr)
 internal static unsafe void* dzu(global::Json.Reader.ErrorInfo* self, uint flags)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	dzv(self);
+	ErrorInfoDestructor(self);
 	// Destruction must come before delete: after delete the object can no longer be touched.
 	if ((flags & 1) != 0)
 	{
@@ -831,7 +831,7 @@ internal static unsafe void ebe(global::std.ht* self, global::std.jc* _Ptr)
 internal static unsafe void ebg(global::std.hx* self, DeviceInfo* _Ptr, DeviceInfo* _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	ece(_Ptr, _Val);
+	ConstructDeviceInfo(_Ptr, _Val);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -920,7 +920,7 @@ internal static unsafe DeviceInfo* ebz(DeviceInfo* _First, DeviceInfo* _Last, De
 {
 #pragma warning disable IDE1006 // Naming Styles
 	DeviceInfo* result;
-	result = eax(_First, _Last, _Dest, _Al);
+	result = DeviceInfoUninitializedCopy(_First, _Last, _Dest, _Al);
 	return result;
 #pragma warning restore IDE1006 // Naming Styles
 }
@@ -942,7 +942,7 @@ internal static unsafe void ecc(global::std.jc* _Ptr)
 internal static unsafe void ecd(DeviceInfo* _Left, DeviceInfo* _Right)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	ect(_Left, _Right);
+	SwapDeviceInfo(_Left, _Right);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -959,7 +959,7 @@ internal static unsafe void ecf(DeviceInfo* _Ptr)
 internal static unsafe void* ech(global::std.ej* self, uint flags)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	feb(self);
+	StdWStringDestruct(self);
 	if ((flags & 1) != 0)
 	{
 		delete((void*)self);
@@ -995,7 +995,7 @@ internal static unsafe void* eci(global::std.jc* self, uint flags)
 internal static unsafe void* ecj(DeviceInfo* self, uint flags)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	dnc(self);
+	DeviceInfoDestructor(self);
 	if ((flags & 1) != 0)
 	{
 		delete((void*)self);
@@ -1116,10 +1116,10 @@ internal static unsafe long DispatchMessage(global::tagMSG* lpMsg)
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe global::Json.Features* edd(global::Json.Features* self)
+internal static unsafe global::Json.Features* FeaturesAll(global::Json.Features* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	edc(self);
+	ConstructFeatures(self);
 	global::Json.Features* result;
 	result = self;
 	return result;
@@ -1131,7 +1131,7 @@ internal static unsafe global::Json.Features* edd(global::Json.Features* self)
 /// small fixed sets of characters.
 /// </summary>
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
+internal static bool CharIsOneOf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	int flag;
@@ -1150,7 +1150,7 @@ internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4)
 }
 
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte c5)
+internal static bool CharIsOneOf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte c5)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	int flag;
@@ -1173,12 +1173,12 @@ internal static bool edf(sbyte c, sbyte c1, sbyte c2, sbyte c3, sbyte c4, sbyte 
 /// resume. The returned value comes only from the recovery step.
 /// </summary>
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool eeg(global::Json.Reader* self, global::std.dj* message, global::Json.Reader.Token* token, global::Json.Reader.TokenType skipUntilToken)
+internal static unsafe bool ReaderAddErrorAndRecover(global::Json.Reader* self, global::std.dj* message, global::Json.Reader.Token* token, global::Json.Reader.TokenType skipUntilToken)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	eed(self, message, token, null);
+	ReaderAddError(self, message, token, null);
 	bool result;
-	result = eef(self, skipUntilToken);
+	result = ReaderRecoverFromError(self, skipUntilToken);
 	return result;
 #pragma warning restore IDE1006 // Naming Styles
 }
@@ -1187,60 +1187,60 @@ internal static unsafe bool eeg(global::Json.Reader* self, global::std.dj* messa
 /// Returns the Json.Value pointer at the top of the reader's node stack. The stack must not be
 /// empty when this is called.
 /// </summary>
-internal static unsafe global::Json.Value* eeh(global::Json.Reader* self)
+internal static unsafe global::Json.Value* ReaderCurrentValue(global::Json.Reader* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::Json.Value* result;
-	result = *eeo((global::std.el*)self);
+	result = *ValuePtrStackTop((global::std.el*)self);
 	return result;
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe global::std.el* eem(global::std.el* self)
+internal static unsafe global::std.el* ConstructValuePtrStack(global::std.el* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	efb((global::std.fr*)self);
+	ConstructValuePtrDeque((global::std.fr*)self);
 #pragma warning restore IDE1006 // Naming Styles
 	return self;
 }
 
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool een(global::std.el* self)
+internal static unsafe bool ValuePtrStackEmpty(global::std.el* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	bool result;
-	result = dvu((global::std.fr*)self);
+	result = ValuePtrDequeEmpty((global::std.fr*)self);
 	return result;
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe global::Json.Value** eeo(global::std.el* self)
+internal static unsafe global::Json.Value** ValuePtrStackTop(global::std.el* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::Json.Value** result;
-	result = efc((global::std.fr*)self);
+	result = ValuePtrDequeBack((global::std.fr*)self);
 	return result;
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe void eep(global::std.el* self, global::Json.Value** _Val)
+internal static unsafe void ValuePtrStackPush(global::std.el* self, global::Json.Value** _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	efd((global::std.fr*)self, _Val);
+	ValuePtrDequePushBack((global::std.fr*)self, _Val);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe void eeq(global::std.el* self)
+internal static unsafe void ValuePtrStackPop(global::std.el* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	dvv((global::std.fr*)self);
+	ValuePtrDequePopBack((global::std.fr*)self);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
 internal static unsafe void eex(global::std.fs* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	dua(self);
+	ErrorDequeDestructor(self);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -1293,7 +1293,7 @@ internal static unsafe global::Json.Reader.ErrorInfo* efh(global::std.ix* self, 
 internal static unsafe void efi(global::std.ix* self, global::Json.Reader.ErrorInfo* _Ptr, global::Json.Reader.ErrorInfo* _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	ehh(_Ptr, _Val);
+	ConstructErrorInfo(_Ptr, _Val);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -1778,7 +1778,7 @@ internal static unsafe global::std.random_access_iterator_tag* ejf(global::std.r
 /// Stores only the raw pointer in StaticString and makes no copy. The pointed-to C string must
 /// therefore outlive the object.
 /// </summary>
-internal static unsafe global::Json.StaticString* ejh(global::Json.StaticString* self, sbyte* czstring)
+internal static unsafe global::Json.StaticString* ConstructStaticString(global::Json.StaticString* self, sbyte* czstring)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	*((long*)(self)) = ((long)(czstring));
@@ -1798,7 +1798,7 @@ internal static unsafe sbyte* eji(global::Json.StaticString* self)
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe sbyte* ejj(global::Json.StaticString* self)
+internal static unsafe sbyte* StaticStringGetCString(global::Json.StaticString* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	sbyte* result;
@@ -1807,10 +1807,10 @@ internal static unsafe sbyte* ejj(global::Json.StaticString* self)
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe void ejk(global::Json.PathArgument* self)
+internal static unsafe void PathArgumentDestroyKey(global::Json.PathArgument* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	fdq((global::std.dj*)self);
+	StdStringDestruct((global::std.dj*)self);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -1818,7 +1818,7 @@ internal static unsafe void ejk(global::Json.PathArgument* self)
 /// Releases a string with free, so only buffers from the matching malloc-family allocation may be
 /// passed in. Null is skipped here explicitly.
 /// </summary>
-internal static unsafe void ejv(global::Json.DefaultValueAllocator* self, sbyte* value)
+internal static unsafe void DefaultValueAllocatorReleaseStringValue(global::Json.DefaultValueAllocator* self, sbyte* value)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	if (value != null)
@@ -1828,18 +1828,18 @@ internal static unsafe void ejv(global::Json.DefaultValueAllocator* self, sbyte*
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe global::Json.DummyValueAllocatorInitializer* ekc(global::Json.DummyValueAllocatorInitializer* self)
+internal static unsafe global::Json.DummyValueAllocatorInitializer* ConstructDummyValueAllocatorInitializer(global::Json.DummyValueAllocatorInitializer* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	ejx();
+	GetValueAllocatorSlot();
 	return self;
 #pragma warning restore IDE1006 // Naming Styles
 }
 
-internal static unsafe void ekf(global::Json.ValueIteratorBase* self)
+internal static unsafe void ValueIteratorBaseIncrement(global::Json.ValueIteratorBase* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	eok((global::std.tb.iterator*)self);
+	PreIncrementValueMapIterator((global::std.tb.iterator*)self);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -1860,7 +1860,7 @@ internal static unsafe global::std._Iterator_base_aux* djc(global::std._Iterator
 /// DeviceInfo's destructor. Each DeviceInfo owns its name (a copy duplicates it), so the name goes
 /// back through fge, the free that matches the fgb it was taken from; the rest holds nothing.
 /// </summary>
-internal static unsafe void dnc(DeviceInfo* self)
+internal static unsafe void DeviceInfoDestructor(DeviceInfo* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	fge((void*)self->Name);
@@ -1871,7 +1871,7 @@ internal static unsafe void dnc(DeviceInfo* self)
 /// Destroys the deque of ErrorInfo: each error's message, the blocks, the map and the aux link.
 /// That is DestroyErrorDequeVal's work on the same layout, so it hands over to it.
 /// </summary>
-internal static unsafe void dua(global::std.fs* self)
+internal static unsafe void ErrorDequeDestructor(global::std.fs* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	DestroyErrorDequeVal((global::std.ErrorDequeVal*)self);
@@ -1919,7 +1919,7 @@ internal static unsafe global::std.dd* dvm(global::std.dd* self, long _Off)
 /// emptied deque refills without allocating again.
 /// </summary>
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool dvu(global::std.fr* self)
+internal static unsafe bool ValuePtrDequeEmpty(global::std.fr* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	bool result;
@@ -1933,7 +1933,7 @@ internal static unsafe bool dvu(global::std.fr* self)
 /// element rewinds _Myoff to 0, so a refilled deque starts again at block 0; an empty deque is
 /// left as it is.
 /// </summary>
-internal static unsafe void dvv(global::std.fr* self)
+internal static unsafe void ValuePtrDequePopBack(global::std.fr* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::std.ir al;
@@ -2215,10 +2215,10 @@ internal static unsafe global::Json.Value*** eht(ulong _Count, global::Json.Valu
 /// <summary>
 /// ErrorInfo's destructor: the message is the only member that owns storage.
 /// </summary>
-internal static unsafe void dzv(global::Json.Reader.ErrorInfo* self)
+internal static unsafe void ErrorInfoDestructor(global::Json.Reader.ErrorInfo* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	fdq(&self->message_);
+	StdStringDestruct(&self->message_);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -2227,7 +2227,7 @@ internal static unsafe void dzv(global::Json.Reader.ErrorInfo* self)
 /// each copy owns its own name. If a copy throws, the copies already made are destroyed before the
 /// exception goes on, so no half-built range is left behind. Returns the end of the new range.
 /// </summary>
-internal static unsafe DeviceInfo* eax(DeviceInfo* _First, DeviceInfo* _Last, DeviceInfo* _Dest, global::std.hx* _Al)
+internal static unsafe DeviceInfo* DeviceInfoUninitializedCopy(DeviceInfo* _First, DeviceInfo* _Last, DeviceInfo* _Dest, global::std.hx* _Al)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	DeviceInfo* _Next = _Dest;
@@ -2254,10 +2254,10 @@ internal static unsafe DeviceInfo* eax(DeviceInfo* _First, DeviceInfo* _Last, De
 
 /// <summary>
 /// Copy-constructs a DeviceInfo in place at _Ptr (placement new). The name is duplicated, because
-/// each DeviceInfo frees its own name (dnc); the 24 bytes after it are plain values, copied as they
-/// are.
+/// each DeviceInfo frees its own name (DeviceInfoDestructor); the 24 bytes after it are plain
+/// values, copied as they are.
 /// </summary>
-internal static unsafe void ece(DeviceInfo* _Ptr, DeviceInfo* _Val)
+internal static unsafe void ConstructDeviceInfo(DeviceInfo* _Ptr, DeviceInfo* _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	DeviceInfo* slot;
@@ -2279,7 +2279,7 @@ internal static unsafe void ece(DeviceInfo* _Ptr, DeviceInfo* _Val)
 internal static unsafe void eck(global::std.jc* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	feb(&self->first);
+	StdWStringDestruct(&self->first);
 #pragma warning restore IDE1006 // Naming Styles
 }
 
@@ -2309,16 +2309,16 @@ internal static unsafe sbyte* ecm(global::std.br* _It)
 /// Exchanges two DeviceInfo through a copy, as the generic swap does: each ends up with its own
 /// copy of the other's name, and the temporary's name is freed. The same slot twice is skipped.
 /// </summary>
-internal static unsafe void ect(DeviceInfo* _Left, DeviceInfo* _Right)
+internal static unsafe void SwapDeviceInfo(DeviceInfo* _Left, DeviceInfo* _Right)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	if (_Left != _Right)
 	{
 		DeviceInfo _Tmp;
-		ece(&_Tmp, _Left);
+		ConstructDeviceInfo(&_Tmp, _Left);
 		DeviceInfoAssign(_Left, _Right);
 		DeviceInfoAssign(_Right, &_Tmp);
-		dnc(&_Tmp);
+		DeviceInfoDestructor(&_Tmp);
 	}
 #pragma warning restore IDE1006 // Naming Styles
 }
@@ -2345,7 +2345,7 @@ internal static unsafe DeviceInfo* edb(global::std.be* _It)
 /// The reader's default features: comments are allowed and any value may be the root, the lenient
 /// settings; strict mode is the one that turns them round.
 /// </summary>
-internal static unsafe global::Json.Features* edc(global::Json.Features* self)
+internal static unsafe global::Json.Features* ConstructFeatures(global::Json.Features* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	self->allowComments_ = 1;
@@ -2362,16 +2362,16 @@ internal static unsafe global::Json.Features* edc(global::Json.Features* self)
 /// parse step can report and fail in one statement.
 /// </summary>
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool eed(global::Json.Reader* self, global::std.dj* message, global::Json.Reader.Token* token, sbyte* extra)
+internal static unsafe bool ReaderAddError(global::Json.Reader* self, global::std.dj* message, global::Json.Reader.Token* token, sbyte* extra)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::Json.Reader.ErrorInfo info;
 	info.token_ = *token;
-	fdp(&info.message_, message);
+	StdStringConstruct(&info.message_, message);
 	info.extra_ = extra;
 	ErrorDequePushBack(&self->errors_, &info);
 	// The list holds its own copy, so the local one is destroyed.
-	dzv(&info);
+	ErrorInfoDestructor(&info);
 	bool result;
 	result = false;
 	return result;
@@ -2385,7 +2385,7 @@ internal static unsafe bool eed(global::Json.Reader* self, global::std.dj* messa
 /// the token found. Returns false, the result of the parse step that failed.
 /// </summary>
 [return : System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static unsafe bool eef(global::Json.Reader* self, global::Json.Reader.TokenType skipUntilToken)
+internal static unsafe bool ReaderRecoverFromError(global::Json.Reader* self, global::Json.Reader.TokenType skipUntilToken)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	ulong errorCount = self->errors_._Mysize;
@@ -2429,7 +2429,7 @@ internal static unsafe global::Json.Reader.ErrorInfo* eey(global::std.sn* self)
 /// Builds an empty deque of Json.Value pointers. Only the aux link is allocated, since iterators
 /// reach the deque through it; the map is made by the first push.
 /// </summary>
-internal static unsafe global::std.fr* efb(global::std.fr* self)
+internal static unsafe global::std.fr* ConstructValuePtrDeque(global::std.fr* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::std.iq alaux;
@@ -2448,7 +2448,7 @@ internal static unsafe global::std.fr* efb(global::std.fr* self)
 /// The last Json.Value pointer, as a reference into its block: an iterator at the end, stepped
 /// back one. The deque must not be empty.
 /// </summary>
-internal static unsafe global::Json.Value** efc(global::std.fr* self)
+internal static unsafe global::Json.Value** ValuePtrDequeBack(global::std.fr* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::std.ss _End;
@@ -2465,7 +2465,7 @@ internal static unsafe global::Json.Value** efc(global::std.fr* self)
 /// the map has no spare entry beyond the blocks in use, the map grows first. A block is allocated
 /// the first time it is used and kept after.
 /// </summary>
-internal static unsafe void efd(global::std.fr* self, global::Json.Value** _Val)
+internal static unsafe void ValuePtrDequePushBack(global::std.fr* self, global::Json.Value** _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::std.ir al;
@@ -2611,7 +2611,7 @@ internal static unsafe global::std.st* ehc(global::std.st* self, long _Off)
 /// are plain values, the message is copied through the string's own copy constructor so that each
 /// ErrorInfo owns its text.
 /// </summary>
-internal static unsafe void ehh(global::Json.Reader.ErrorInfo* _Ptr, global::Json.Reader.ErrorInfo* _Val)
+internal static unsafe void ConstructErrorInfo(global::Json.Reader.ErrorInfo* _Ptr, global::Json.Reader.ErrorInfo* _Val)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	global::Json.Reader.ErrorInfo* slot;
@@ -2619,7 +2619,7 @@ internal static unsafe void ehh(global::Json.Reader.ErrorInfo* _Ptr, global::Jso
 	if (slot != null)
 	{
 		slot->token_ = _Val->token_;
-		fdp(&slot->message_, &_Val->message_);
+		StdStringConstruct(&slot->message_, &_Val->message_);
 		slot->extra_ = _Val->extra_;
 	}
 #pragma warning restore IDE1006 // Naming Styles
@@ -2732,9 +2732,10 @@ internal static unsafe global::std.sw* ejc(global::std.sw* self, ulong _Off, glo
 /// The slot naming the allocator that Json values use for their strings (valueAllocator). The
 /// first call makes the default allocator and the slot that points at it; both live on the native
 /// heap, so the slot's address, which callers keep and may store another allocator through, never
-/// moves. The dummy initializer (ekc) calls this at start-up so both exist before any value.
+/// moves. The dummy initializer (ConstructDummyValueAllocatorInitializer) calls this at start-up
+/// so both exist before any value.
 /// </summary>
-internal static unsafe global::Json.DefaultValueAllocator** ejx()
+internal static unsafe global::Json.DefaultValueAllocator** GetValueAllocatorSlot()
 {
 #pragma warning disable IDE1006 // Naming Styles
 	if (valueAllocatorSlot == null)
@@ -2749,7 +2750,7 @@ internal static unsafe global::Json.DefaultValueAllocator** ejx()
 }
 
 /// <summary>
-/// Set once by ejx; null until then.
+/// Set once by GetValueAllocatorSlot; null until then.
 /// </summary>
 private static unsafe global::Json.DefaultValueAllocator** valueAllocatorSlot;
 
@@ -2757,7 +2758,7 @@ private static unsafe global::Json.DefaultValueAllocator** valueAllocatorSlot;
 /// Steps a member iterator to the next node in key order: the same step as
 /// PreIncrementTreeIterator, which it hands over to.
 /// </summary>
-internal static unsafe global::std.tb.iterator* eok(global::std.tb.iterator* self)
+internal static unsafe global::std.tb.iterator* PreIncrementValueMapIterator(global::std.tb.iterator* self)
 {
 #pragma warning disable IDE1006 // Naming Styles
 	PreIncrementTreeIterator((global::std.ValueTree.iterator*)self);
@@ -2861,7 +2862,7 @@ private static unsafe void ErrorDequePushBack(global::std.ErrorDequeVal* self, g
 
 /// <summary>
 /// Destroys the errors past the first _Newsize, last first, keeping their blocks for later pushes.
-/// As with dvv, emptying the deque rewinds _Myoff to 0.
+/// As with ValuePtrDequePopBack, emptying the deque rewinds _Myoff to 0.
 /// </summary>
 private static unsafe void ErrorDequeTruncate(global::std.ErrorDequeVal* self, ulong _Newsize)
 {
@@ -2911,7 +2912,7 @@ private static unsafe sbyte ReaderGetNextChar(global::Json.Reader* self)
 private static unsafe void ReaderReadToken(global::Json.Reader* self, global::Json.Reader.Token* token)
 {
 #pragma warning disable IDE1006 // Naming Styles
-	while (self->current_ != self->end_ && edf(*self->current_, (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'))
+	while (self->current_ != self->end_ && CharIsOneOf(*self->current_, (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'))
 	{
 		++self->current_;
 	}
@@ -2945,7 +2946,7 @@ private static unsafe void ReaderReadToken(global::Json.Reader* self, global::Js
 	case (sbyte)'-':
 		token->type_ = global::Json.Reader.TokenType.tokenNumber;
 		// Only the extent is read here; whether the digits make a number is decided on decoding.
-		while (self->current_ != self->end_ && ((*self->current_ >= (sbyte)'0' && *self->current_ <= (sbyte)'9') || edf(*self->current_, (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-')))
+		while (self->current_ != self->end_ && ((*self->current_ >= (sbyte)'0' && *self->current_ <= (sbyte)'9') || CharIsOneOf(*self->current_, (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-')))
 		{
 			++self->current_;
 		}

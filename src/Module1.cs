@@ -103,27 +103,27 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdp(std.dj* p0);
+	public static extern unsafe std.dj* StdStringConstruct(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1);
+	public static extern unsafe std.dj* StdStringConstruct(std.dj* p0, sbyte* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdp(std.dj* p0, std.dj* p1);
+	public static extern unsafe std.dj* StdStringConstruct(std.dj* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void fdq(std.dj* p0);
+	public static extern unsafe void StdStringDestruct(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdr(std.dj* p0, std.dj* p1);
+	public static extern unsafe std.dj* StdStringAssign(std.dj* p0, std.dj* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdr(std.dj* p0, sbyte* p1);
+	public static extern unsafe std.dj* StdStringAssign(std.dj* p0, sbyte* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -139,7 +139,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe sbyte* fdv(std.dj* p0);
+	public static extern unsafe sbyte* StdStringCStr(std.dj* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -159,19 +159,19 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.ej* fea(std.ej* p0, char* p1, ulong p2);
+	public static extern unsafe std.ej* StdWStringConstruct(std.ej* p0, char* p1, ulong p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.ej* fea(std.ej* p0, char* p1);
+	public static extern unsafe std.ej* StdWStringConstruct(std.ej* p0, char* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.ej* fea(std.ej* p0, std.ej* p1);
+	public static extern unsafe std.ej* StdWStringConstruct(std.ej* p0, std.ej* p1);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void feb(std.ej* p0);
+	public static extern unsafe void StdWStringDestruct(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -203,7 +203,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe char* fei(std.ej* p0);
+	public static extern unsafe char* StdWStringCStr(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -211,7 +211,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe ulong fek(std.ej* p0);
+	public static extern unsafe ulong StdWStringSize(std.ej* p0);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1126,7 +1126,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdp(std.dj* p0, sbyte* p1, sbyte* p2);
+	public static extern unsafe std.dj* StdStringConstruct(std.dj* p0, sbyte* p1, sbyte* p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1167,7 +1167,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void fgk(std.dj* p0, std.dj* p1);
+	public static extern unsafe void StdStringSwap(std.dj* p0, std.dj* p1);
 
 	/// <summary>
 	/// Searching for 0 returns a pointer to the terminator, never null.
@@ -1193,11 +1193,11 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int fgl(std.ios_base* p0, int p1);
+	public static extern unsafe int IosBaseSetFlags(std.ios_base* p0, int p1);
 
-	[DllImport("msvcp90", EntryPoint="fgl_2", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+	[DllImport("msvcp90", EntryPoint="IosBaseSetFlagsMasked", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int fgl(std.ios_base* p0, int p1, int p2);
+	public static extern unsafe int IosBaseSetFlags(std.ios_base* p0, int p1, int p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1205,7 +1205,7 @@ internal partial class Module1
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.dj* fdp(std.dj* p0, ulong p1, sbyte p2);
+	public static extern unsafe std.dj* StdStringConstruct(std.dj* p0, ulong p1, sbyte p2);
 
 	[DllImport("msvcp90", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]

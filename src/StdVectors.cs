@@ -1,6 +1,6 @@
-// The std:: containers that Module1.2's container helpers destroy and test (hidden names), on the
+// The std:: containers that Module1.Camera's container helpers destroy and test (hidden names), on the
 // Visual C++ 2008 layout of src/Std.cs: an owned aux link first, then the container's own fields.
-// The allocators are stateless and take no room. Nothing outside Module1.2 reaches these.
+// The allocators are stateless and take no room. Nothing outside Module1.Camera reaches these.
 namespace std
 {
 	/// <summary>std::vector of DeviceInfo: [_Myfirst, _Mylast) holds the elements, _Myend ends the storage.</summary>

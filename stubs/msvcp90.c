@@ -1,6 +1,6 @@
-/* Stands in for msvcp90.dll, the C++ standard library, in the members that src/ calls under
- * their hidden names: std::string (std.dj), std::wstring (std.ej) and std::ios_base's format
- * flags, on the layouts of src/Std.cs.
+/* Stands in for msvcp90.dll, the C++ standard library, in the members that src/ calls:
+ * std::string (std.dj), std::wstring (std.ej) and std::ios_base's format flags, on the layouts
+ * of src/Std.cs.
  *
  * A string is 40 bytes: the aux link @0, _Bx @8 (16 bytes: the characters themselves while they
  * fit with their terminator - 15 chars or 7 UTF-16 units - else the address of a heap block),
@@ -11,13 +11,13 @@
  * the links together with the contents. A string built elsewhere with a NULL link is handled too.
  * Heap blocks come from malloc, like everything the msvcrt stand-in allocates.
  *
- * Entry points: where src/ calls more than one overload of a hidden name, src/Module1.cs gives
- * each called overload after the first called one the entry point NAME_k (k: its place among
- * that name's declarations), and the first called one keeps the plain name. So a plain name here
- * is the lowest-declared overload that src/ calls: fdp is the copy constructor (fdp's third
- * declaration, the only one called), fdr assigns a C string (its second); fgl and fgl_2 are
- * setf's two forms. fea (its first declaration: from a pointer and a length) is how a caller
- * makes the wstrings that CompareStrings and DeviceInfoSetName take. */
+ * Entry points: where src/ calls more than one overload of a name, src/Module1.cs gives each
+ * called overload after the first called one an entry point of its own, and the first called one
+ * keeps the plain name. So a plain name here is the lowest-declared overload that src/ calls:
+ * StdStringConstruct is the copy constructor (its third declaration, the only one called),
+ * StdStringAssign assigns a C string (its second); IosBaseSetFlags and IosBaseSetFlagsMasked are
+ * setf's two forms. StdWStringConstruct (its first declaration: from a pointer and a length) is
+ * how a caller makes the wstrings that CompareStrings and DeviceInfoSetName take. */
 #include <stddef.h>
 #include <stdlib.h>
 #include <string.h>
@@ -121,36 +121,36 @@ static void destroy(struct bstr *s, size_t es)
 
 /* ---- std::string (std.dj) ---- */
 
-/* fdp: string(const string &), the copy constructor. */
-struct bstr *fdp(struct bstr *s, struct bstr *other)
+/* StdStringConstruct: string(const string &), the copy constructor. */
+struct bstr *StdStringConstruct(struct bstr *s, struct bstr *other)
 {
 	init(s, 1);
 	assign(s, 1, data(other, 1), other->size);
 	return s;
 }
 
-/* fdq: ~string() */
-void fdq(struct bstr *s)
+/* StdStringDestruct: ~string() */
+void StdStringDestruct(struct bstr *s)
 {
 	destroy(s, 1);
 }
 
-/* fdr: operator=(const char *) */
-struct bstr *fdr(struct bstr *s, const char *p)
+/* StdStringAssign: operator=(const char *) */
+struct bstr *StdStringAssign(struct bstr *s, const char *p)
 {
 	assign(s, 1, p, strlen(p));
 	return s;
 }
 
-/* fdv: c_str() */
-const char *fdv(struct bstr *s)
+/* StdStringCStr: c_str() */
+const char *StdStringCStr(struct bstr *s)
 {
 	return data(s, 1);
 }
 
-/* fgk: swap(string &) - contents and aux links change places, so each link still names the
- * string that holds its characters. */
-void fgk(struct bstr *a, struct bstr *b)
+/* StdStringSwap: swap(string &) - contents and aux links change places, so each link still
+ * names the string that holds its characters. */
+void StdStringSwap(struct bstr *a, struct bstr *b)
 {
 	if (a == b)
 		return;
@@ -165,45 +165,45 @@ void fgk(struct bstr *a, struct bstr *b)
 
 /* ---- std::wstring (std.ej) ---- */
 
-/* fea: wstring(const wchar_t *, size_type): the first n units of p. */
-struct bstr *fea(struct bstr *s, const wch *p, size_t n)
+/* StdWStringConstruct: wstring(const wchar_t *, size_type): the first n units of p. */
+struct bstr *StdWStringConstruct(struct bstr *s, const wch *p, size_t n)
 {
 	init(s, 2);
 	assign(s, 2, p, n);
 	return s;
 }
 
-/* feb: ~wstring() */
-void feb(struct bstr *s)
+/* StdWStringDestruct: ~wstring() */
+void StdWStringDestruct(struct bstr *s)
 {
 	destroy(s, 2);
 }
 
-/* fei: c_str() */
-const wch *fei(struct bstr *s)
+/* StdWStringCStr: c_str() */
+const wch *StdWStringCStr(struct bstr *s)
 {
 	return data(s, 2);
 }
 
-/* fek: size() */
-size_t fek(struct bstr *s)
+/* StdWStringSize: size() */
+size_t StdWStringSize(struct bstr *s)
 {
 	return s->size;
 }
 
 /* ---- std::ios_base format flags ---- */
 
-/* fgl: setf(flags) ORs them in; returns the flags as they were. */
-int fgl(struct ios_base *io, int flags)
+/* IosBaseSetFlags: setf(flags) ORs them in; returns the flags as they were. */
+int IosBaseSetFlags(struct ios_base *io, int flags)
 {
 	int old = io->fmtfl;
 	io->fmtfl |= flags;
 	return old;
 }
 
-/* fgl_2: setf(flags, mask) clears the bits under mask, then sets those of flags that lie under
- * it; returns the flags as they were. */
-int fgl_2(struct ios_base *io, int flags, int mask)
+/* IosBaseSetFlagsMasked: setf(flags, mask) clears the bits under mask, then sets those of
+ * flags that lie under it; returns the flags as they were. */
+int IosBaseSetFlagsMasked(struct ios_base *io, int flags, int mask)
 {
 	int old = io->fmtfl;
 	io->fmtfl = (old & ~mask) | (flags & mask);

@@ -38,7 +38,7 @@ public unsafe class JsonTests
 		Module1.ValueAppend(list, &one);
 		Module1.ValueAppend(list, &two);
 		Json.StaticString name;
-		Module1.ejh(&name, S("c"));
+		Module1.ConstructStaticString(&name, S("c"));
 		Module1.ValueIndex(r, &name);
 		Assert.Equal((uint)Json.ValueType.objectValue, root.type_);
 		Assert.Equal(new[] { "a", "b", "c" }, Keys(r));
@@ -118,7 +118,7 @@ public unsafe class JsonTests
 		// A static key keeps the caller's pointer; any other key is copied.
 		sbyte* stat = S("k"), dyn = S("d");
 		Json.StaticString name;
-		Module1.ejh(&name, stat);
+		Module1.ConstructStaticString(&name, stat);
 		Json.Value obj = default;
 		Module1.ValueIndex(&obj, &name);
 		Module1.ValueIndex(&obj, dyn);

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 
-/// <summary>Job 13, the JSON reader's helpers, and the deques under them.</summary>
+/// <summary>The JSON reader's helpers, and the deques under them.</summary>
 public unsafe class ReaderTests
 {
 	/// <summary>A reader over text (kept alive by the returned buffer), its node stack built.</summary>
@@ -13,7 +13,7 @@ public unsafe class ReaderTests
 		Marshal.Copy(bytes, 0, (nint)buffer, bytes.Length);
 		buffer[bytes.Length] = 0;
 		var r = (Json.Reader*)NativeMemory.AllocZeroed((nuint)sizeof(Json.Reader));
-		Module1.eem(&r->nodes_);
+		Module1.ConstructValuePtrStack(&r->nodes_);
 		r->begin_ = r->current_ = (sbyte*)buffer;
 		r->end_ = (sbyte*)buffer + bytes.Length;
 		return r;
@@ -22,7 +22,7 @@ public unsafe class ReaderTests
 	static void Free(Json.Reader* r, byte* buffer)
 	{
 		Module1.DestroyListBase(&r->nodes_);
-		Module1.dua((std.fs*)&r->errors_);
+		Module1.ErrorDequeDestructor((std.fs*)&r->errors_);
 		NativeMemory.Free(r);
 		NativeMemory.Free(buffer);
 	}
@@ -50,7 +50,7 @@ public unsafe class ReaderTests
 		var token = new Json.Reader.Token { type_ = Json.Reader.TokenType.tokenError, start_ = (sbyte*)buffer + at, end_ = (sbyte*)buffer + at + 1 };
 		r->current_ = token.end_;
 		std.dj msg = Message(message);
-		Assert.False(Module1.eeg(r, &msg, &token, until));
+		Assert.False(Module1.ReaderAddErrorAndRecover(r, &msg, &token, until));
 		return r->current_ - (sbyte*)buffer;
 	}
 
@@ -66,18 +66,18 @@ public unsafe class ReaderTests
 
 		Json.Value root, item;
 		Json.Value* p = &root;
-		Module1.eep(&r->nodes_, &p);
+		Module1.ValuePtrStackPush(&r->nodes_, &p);
 		p = &item;
-		Module1.eep(&r->nodes_, &p);
-		Assert.True(&item == Module1.eeh(r));
+		Module1.ValuePtrStackPush(&r->nodes_, &p);
+		Assert.True(&item == Module1.ReaderCurrentValue(r));
 
 		Json.Features features = default;
-		Module1.edd(&features);
+		Module1.FeaturesAll(&features);
 		Assert.Equal(1, features.allowComments_);
 		Assert.Equal(0, features.strictRoot_);
 
-		Assert.True(Module1.edf((sbyte)'E', (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-'));
-		Assert.False(Module1.edf((sbyte)'x', (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'));
+		Assert.True(Module1.CharIsOneOf((sbyte)'E', (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-'));
+		Assert.False(Module1.CharIsOneOf((sbyte)'x', (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'));
 		Assert.True(Module1.IsControlCharacter(0x1F));
 		Assert.False(Module1.IsControlCharacter(0x7F));
 		Free(r, buffer);
@@ -129,23 +129,23 @@ public unsafe class ReaderTests
 		{
 			for (int round = 0; round < 2; round++)
 			{
-				Assert.True(Module1.een(&r->nodes_));
+				Assert.True(Module1.ValuePtrStackEmpty(&r->nodes_));
 				for (int i = 0; i < 100; i++)
 				{
 					Json.Value* p = v + i;
-					Module1.eep(&r->nodes_, &p);
-					Assert.True(v + i == *Module1.eeo(&r->nodes_));
+					Module1.ValuePtrStackPush(&r->nodes_, &p);
+					Assert.True(v + i == *Module1.ValuePtrStackTop(&r->nodes_));
 				}
 				Assert.True(r->nodes_.c._Mapsize >= 50ul);
 				for (int i = 99; i >= 0; i--)
 				{
-					Assert.False(Module1.een(&r->nodes_));
-					Assert.True(v + i == Module1.eeh(r));
-					Module1.eeq(&r->nodes_);
+					Assert.False(Module1.ValuePtrStackEmpty(&r->nodes_));
+					Assert.True(v + i == Module1.ReaderCurrentValue(r));
+					Module1.ValuePtrStackPop(&r->nodes_);
 				}
-				Assert.True(Module1.een(&r->nodes_));
+				Assert.True(Module1.ValuePtrStackEmpty(&r->nodes_));
 				// Popping an empty stack leaves it empty.
-				Module1.eeq(&r->nodes_);
+				Module1.ValuePtrStackPop(&r->nodes_);
 				Assert.Equal(0ul, r->nodes_.c._Mysize);
 			}
 		}

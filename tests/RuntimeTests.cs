@@ -36,7 +36,7 @@ public unsafe class RuntimeTests
 	static std.ej WString(string s)
 	{
 		std.ej result;
-		Module1.fea(&result, Wide(s), (ulong)s.Length);
+		Module1.StdWStringConstruct(&result, Wide(s), (ulong)s.Length);
 		return result;
 	}
 
@@ -47,7 +47,7 @@ public unsafe class RuntimeTests
 		// constructor.
 		std.dj empty = default, text;
 		empty._Myres = 15;
-		Module1.fdp(&text, &empty);
+		Module1.StdStringConstruct(&text, &empty);
 		// Short and long: the long one leaves the inline buffer for the heap.
 		foreach (string s in new[] { "caf\u00e9", "longer than the fifteen inline chars" })
 		{
@@ -59,14 +59,14 @@ public unsafe class RuntimeTests
 			char* wide = Module1.chr2wch(C(s));
 			Assert.Equal(s, W(wide));
 			Module1.Wchar_tToString(&text, wide);
-			Assert.Equal(s, Bytes(Module1.fdv(&text)));
+			Assert.Equal(s, Bytes(Module1.StdStringCStr(&text)));
 			Module1.fge(wide);
 		}
 		Assert.Equal(36ul, text._Mysize);
 		// A character with no byte in the code page comes back as '?'.
 		Module1.Wchar_tToString(&text, Wide("5\u20ac"));
-		Assert.Equal("5?", Bytes(Module1.fdv(&text)));
-		Module1.fdq(&text);
+		Assert.Equal("5?", Bytes(Module1.StdStringCStr(&text)));
+		Module1.StdStringDestruct(&text);
 	}
 
 	[Fact]
@@ -87,9 +87,9 @@ public unsafe class RuntimeTests
 		std.ej a = WString("camera"), b = WString("camera"), longer = WString("camera 2");
 		Assert.True(Module1.CompareStrings(&a, &b));
 		Assert.False(Module1.CompareStrings(&a, &longer));
-		Module1.feb(&a);
-		Module1.feb(&b);
-		Module1.feb(&longer);
+		Module1.StdWStringDestruct(&a);
+		Module1.StdWStringDestruct(&b);
+		Module1.StdWStringDestruct(&longer);
 	}
 
 	[Fact]
@@ -98,7 +98,7 @@ public unsafe class RuntimeTests
 		DeviceInfo a = default, b = default, none = default;
 		std.ej name = WString("USB camera");
 		Module1.DeviceInfoSetName(&a, &name);
-		Module1.feb(&name);
+		Module1.StdWStringDestruct(&name);
 		Module1.DeviceInfoAssign(&b, &a);
 		Assert.True(b.Name != a.Name);
 		Assert.Equal("USB camera", W(b.Name));
