@@ -575,13 +575,8 @@ internal partial class Module1
 		else
 		{
 			char* ptr3 = null;
-			ulong num6;
-			ulong num5;
-			ulong num4;
-			ulong num3;
-			ulong num2;
 			// Checked addition throws on overflow of the combined length plus terminator.
-			ulong num = checked(num6 = (num5 = (num4 = (num3 = (num2 = wcslen((ushort*)str1)) + wcslen((ushort*)str2)))) + 1uL);
+			ulong num = checked(wcslen((ushort*)str1) + wcslen((ushort*)str2) + 1uL);
 			ulong val;
 			if (num <= 9223372036854775807uL)
 			{
@@ -592,8 +587,7 @@ internal partial class Module1
 			{
 				val = ulong.MaxValue;
 			}
-			char* ptr4 = (char*)fgb(val);
-			ptr3 = ptr4;
+			ptr3 = (char*)fgb(val);
 			// On allocation failure this path returns null, while the single-string paths above
 			// return the _wcsdup result.
 			if ((nint)ptr3 == 0L)
@@ -647,8 +641,7 @@ internal partial class Module1
 		// takes it.
 		MultiByteToWideChar(0u, 0u, (sbyte*)buffer, (int)num, (ushort*)ptr, (int)num2);
 		ptr[num2] = '\0';
-		char* ptr2 = ptr;
-		result = ptr2;
+		result = ptr;
 		return result;
 	}
 
@@ -1120,8 +1113,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool CompareStrings(std.ej* wstr1, std.ej* wstr2)
 	{
-		int num = (wcscmp((ushort*)StdWStringCStr(wstr1), (ushort*)StdWStringCStr(wstr2)) == 0) ? 1 : 0;
-		bool result = (byte)num != 0;
+		bool result = wcscmp((ushort*)StdWStringCStr(wstr1), (ushort*)StdWStringCStr(wstr2)) == 0;
 		return result;
 	}
 
@@ -1331,14 +1323,13 @@ internal partial class Module1
 		{
 			result = VideoDeviceIndex;
 		}
-		else if (((VideoDeviceIndex == 90) ? 1 : 0) != 0)
+		else if (VideoDeviceIndex == 90)
 		{
 			result = (VideoDeviceIndex = 90);
 		}
 		else
 		{
-			int num = (VideoDeviceIndex = -1);
-			result = num;
+			result = (VideoDeviceIndex = -1);
 		}
 		return result;
 	}
@@ -1351,11 +1342,11 @@ internal partial class Module1
 		}
 		// 90 is accepted even when no devices are present. Init runs for every idx except -1,
 		// including an idx that was not stored.
-		if (((idx == 90) ? 1 : 0) != 0)
+		if (idx == 90)
 		{
 			VideoDeviceIndex = idx;
 		}
-		if (((idx != -1) ? 1 : 0) != 0)
+		if (idx != -1)
 		{
 			Init();
 		}
