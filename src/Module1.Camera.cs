@@ -574,7 +574,6 @@ internal partial class Module1
 		}
 		else
 		{
-			char* ptr3 = null;
 			// Checked addition throws on overflow of the combined length plus terminator.
 			ulong num = checked(wcslen((ushort*)str1) + wcslen((ushort*)str2) + 1uL);
 			ulong val;
@@ -587,7 +586,7 @@ internal partial class Module1
 			{
 				val = ulong.MaxValue;
 			}
-			ptr3 = (char*)fgb(val);
+			char* ptr3 = (char*)fgb(val);
 			// On allocation failure this path returns null, while the single-string paths above
 			// return the _wcsdup result.
 			if ((nint)ptr3 == 0L)
